@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.CompilerServices;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript;
+using UnityScript.Lang;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class BowlFast : MonoBehaviour
+{
+	public BowlFast()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void FixedUpdate()
+	{
+		// GetKeyDown is true only in the frame the key goes down, and FixedUpdate may skip or
+		// repeat frames, so a press can be missed here.
+		if (Input.GetKeyDown("b"))
+			base.rigidbody.AddForce(0f, 0f, 1f);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
