@@ -225,4 +225,50 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     {
         return new ReadPlayers.e(this).GetEnumerator();
     }
+
+    /// <summary>
+    /// The coroutine of LoadTexturesTEST_Left: textures menuplayerL and menuplayerLhead from the
+    /// kit file and menuplayerLcap from the helmet file of the team at team1Index, as
+    /// LoadTexturesTEST_Right does for team2Index, yielding each request before loading it.
+    /// </summary>
+    public class c : System.Collections.IEnumerable
+    {
+        private readonly ReadPlayers self;
+        private readonly string kind;
+
+        public c(ReadPlayers self) : this(self, "TEST")
+        {
+        }
+
+        protected c(ReadPlayers self, string kind)
+        {
+            this.self = self;
+            this.kind = kind;
+        }
+
+        public System.Collections.IEnumerator GetEnumerator()
+        {
+            object team = self.teamListArr[self.team1Index];
+            string kitUrl = DataUrl("/Materials/Kits/" + kind + "/" + team + "_" + kind + "_1a.png");
+            object[] parts = { self.menuplayerL, kitUrl, self.menuplayerLhead, kitUrl, self.menuplayerLcap, DataUrl("/Materials/Headgear/" + kind + "/Helmet" + team + ".png") };
+            for (int i = 0; i < parts.Length; i += 2)
+            {
+                self.url = parts[i + 1];
+                UnityEngine.Texture2D texture = AttachNewTexture(parts[i], 512, 512);
+                UnityEngine.WWW request = self.RequestUrl();
+                yield return request;
+                request.LoadImageIntoTexture(texture);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The coroutine of LoadTexturesODI_Left: the same as c, from the ODI kit and helmet files.
+    /// </summary>
+    public class e : c
+    {
+        public e(ReadPlayers self) : base(self, "ODI")
+        {
+        }
+    }
 }

@@ -26,7 +26,7 @@ public class ToggleFreeCam : MonoBehaviour
 		bool a = true;
 		// worldScript is set only in Main; if it is still null, this cast access throws. The free
 		// camera is allowed only while ballState is 0.
-		if ( Input.GetKeyDown("0") && !freeCamOn && ((WorldSettings)worldScript).ballState == 0 ) {
+		if ( Input.GetKeyDown("0") && !freeCamOn && Boo.Lang.Runtime.RuntimeServices.EqualityOperator( ((WorldSettings)worldScript).ballState, 0 ) ) {
 			((GameObject)camera1).camera.enabled = false;
 			Destroy( (Object)camera1 );
 			// Prefab names must exist under a Resources folder. The rename drops the "(Clone)"
