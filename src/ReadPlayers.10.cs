@@ -58,10 +58,12 @@ public virtual void OnGUI(){
 	team1="INDT"; team2="AUST";
 	//now call positionplayers.cs	
 	((WorldSettings)worldScript).battingTeam = team1;
-	LoadBall();
 	ReadPlayers1();
 	ReadPlayers2();
 	LoadBatsmen();
+	// The ball comes after the batsmen, so that its BallCollision finds the striker, and before
+	// the fielders, so that the bowler can take it in his hand.
+	LoadBall();
 	LoadFielders();
 	LoadUmpires();
 	ReadFields_Pace();

@@ -26,9 +26,8 @@ public partial class ReadPlayers : MonoBehaviour
             for (; x <= 11; x = checked(x + 1))
             {
                 y = 0;
-                // tp1 is compared through the runtime's op_LessThan, so it is the row count used
-                // for playersT2. A count larger than the roster would index past it.
-                for (; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", y, tp1)); y = checked(y + 1))
+                // tp2, playersT2's row count, is compared through the runtime's op_LessThan.
+                for (; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", y, tp2)); y = checked(y + 1))
                 {
                     // matchType 1 reads the order from column 13, any other type from column 14,
                     // so each format keeps its own bowling order. The same matchType test later
@@ -49,8 +48,8 @@ public partial class ReadPlayers : MonoBehaviour
             for (; x <= 11; x = checked(x + 1))
             {
                 y = 0;
-                // Same scan as above, over playersT1 with tp2 as its row count.
-                for (; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", y, tp2)); y = checked(y + 1))
+                // Same scan as above, over playersT1 with tp1 as its row count.
+                for (; RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", y, tp1)); y = checked(y + 1))
                 {
                     if (matchType == 1)
                         tempvalx = RuntimeServices.GetSlice(RuntimeServices.GetSlice(this, "playersT1", new object[] { y }), string.Empty, new object[] { 13 });
@@ -250,13 +249,13 @@ public partial class ReadPlayers : MonoBehaviour
                 UnityRuntimeServices.Invoke(firstBowler, "AddComponent", new object[] { "ChooseBowlType" }, typeof(MonoBehaviour));
                 var fielderName = RuntimeServices.op_Addition("Fielder", checked(z + 1));
                 currPlayerObj = firstBowler;
-                // Type codes below 7 count as "Pacer" and 7 or above as "Spin". For example, type
-                // 6 is a pacer and type 7 a spinner.
+                // Type codes below 7 count as "Pacer" and 7 or above as "Spinner". For example,
+                // type 6 is a pacer and type 7 a spinner.
                 RuntimeServices.SetProperty(worldScript, "currBType", bowlerType);
                 if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", UnityRuntimeServices.GetProperty(worldScript, "currBType"), 7)))
                     RuntimeServices.SetProperty(worldScript, "currBowlerType", "Pacer");
                 else
-                    RuntimeServices.SetProperty(worldScript, "currBowlerType", "Spin");
+                    RuntimeServices.SetProperty(worldScript, "currBowlerType", "Spinner");
                 bool capEnabled = false;
                 object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
                 RuntimeServices.SetProperty(capRenderer, "enabled", capEnabled);

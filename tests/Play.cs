@@ -1,0 +1,23 @@
+using System.IO;
+using UnityEngine;
+
+// Runs the example's scene and steps, as the game runs in the example.
+static class Play
+{
+    public static void Steps(params string[] steps)
+    {
+        foreach (var step in steps) global::Steps.Run(step, TextWriter.Null);
+    }
+
+    // The scene loaded and the Start button clicked.
+    public static void Start()
+    {
+        Scene.Build();
+        Steps("wait 2", "click 512 224");
+    }
+
+    public static GameObject Admin => GameObject.Find("AdminStuff");
+    public static WorldSettings World => (WorldSettings)Admin.GetComponent(typeof(WorldSettings));
+    public static ReadPlayers Players => (ReadPlayers)Admin.GetComponent(typeof(ReadPlayers));
+    public static string Texture(string name) => GameObject.Find(name).renderer.material.mainTexture.name;
+}
