@@ -173,31 +173,36 @@ namespace UnityEngine
         }
 
         // The first time along start..start+move at which the sphere touches the box (slab test on
-        // the box grown by the radius), with the face's outward normal; a start inside counts at 0.
+        // the box grown by the radius), with the face's outward normal; a start inside (or on a
+        // face) counts at time 0 with the normal of the nearest face.
         static bool Sweep(Vector3 start, Vector3 move, BoxCollider box, float radius, out float time, out Vector3 normal)
         {
             Vector3 centre = box.transform.position;
-            float enter = float.NegativeInfinity, exit = float.PositiveInfinity;
-            int axis = 0;
-            float sign = 0f;
+            float enter = float.NegativeInfinity, exit = float.PositiveInfinity, depth = float.PositiveInfinity;
+            Vector3 entryNormal = Vector3.zero, nearestFace = Vector3.zero;
+            time = 0f;
+            normal = Vector3.zero;
             for (int i = 0; i < 3; i++)
             {
                 float p = Get(start, i), d = Get(move, i), half = Get(box.size, i) / 2f + radius;
                 float min = Get(centre, i) - half, max = Get(centre, i) + half;
-                if (d == 0f)
+                if (d == 0f && (p < min || p > max)) return false;
+                if (d != 0f)
                 {
-                    if (p < min || p > max) { time = 0; normal = Vector3.zero; return false; }
-                    continue;
+                    float t1 = (min - p) / d, t2 = (max - p) / d;
+                    if (Mathf.Min(t1, t2) > enter) { enter = Mathf.Min(t1, t2); entryNormal = Axis(i, d > 0 ? -1f : 1f); }
+                    exit = Mathf.Min(exit, Mathf.Max(t1, t2));
                 }
-                float t1 = (min - p) / d, t2 = (max - p) / d;
-                float near = Mathf.Min(t1, t2), far = Mathf.Max(t1, t2);
-                if (near > enter) { enter = near; axis = i; sign = d > 0 ? -1f : 1f; }
-                exit = Mathf.Min(exit, far);
+                if (p - min < depth) { depth = p - min; nearestFace = Axis(i, -1f); }
+                if (max - p < depth) { depth = max - p; nearestFace = Axis(i, 1f); }
             }
+            if (enter > exit || enter > 1f || exit < 0f) return false;
             time = Mathf.Max(enter, 0f);
-            normal = new Vector3(axis == 0 ? sign : 0f, axis == 1 ? sign : 0f, axis == 2 ? sign : 0f);
-            return sign != 0f && enter <= exit && enter <= 1f && exit >= 0f;
+            normal = enter >= 0f ? entryNormal : nearestFace;
+            return true;
         }
+
+        static Vector3 Axis(int i, float sign) => new Vector3(i == 0 ? sign : 0f, i == 1 ? sign : 0f, i == 2 ? sign : 0f);
 
         static float Get(Vector3 v, int i) => i == 0 ? v.x : i == 1 ? v.y : v.z;
     }

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 
@@ -14,6 +15,20 @@ static class Play
     {
         Scene.Build();
         Steps("wait 2", "click 512 224");
+    }
+
+    // The nets after the logo fade, with the player bowling.
+    public static void Nets()
+    {
+        Start();
+        Steps("wait 80");
+    }
+
+    // Frames until the condition holds; false if it never did.
+    public static bool Until(Func<bool> condition, int most = 1000)
+    {
+        for (int i = 0; i < most && !condition(); i++) Engine.Frame();
+        return condition();
     }
 
     public static GameObject Admin => GameObject.Find("AdminStuff");
