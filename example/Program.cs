@@ -75,8 +75,8 @@ public static class Steps
     // One ball with the default input: Start, the logo fade, aim, power, a delivery with a stroke.
     public static readonly string[] OneBall =
     {
-        "wait 2", "click 512 224", "wait 80", "hold right 5", "press [6]", "hold space 10", "wait 170",
-        "mouse 900 384", "hold RightMouseBat,mouse1 5", "wait 40", "show", "show Ball", "show Batsman_Strike", "show TrackingCam",
+        "wait 2", "click 512 224", "wait 80", "hold right 5", "press [6]", "hold space 10", "wait 262",
+        "mouse 900 384", "hold RightMouseBat,mouse1 5", "wait 75", "show", "show Ball", "show Batsman_Strike", "show TrackingCam",
     };
 
     public static void Run(string step, TextWriter output)

@@ -27,10 +27,10 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			if (UnityBuiltins.parseInt(roster.playersT2[world.currStrikeBatsman][7]) == 0) {handedness = "right";} else {handedness = "left";}
 		}
 
-		// Both branches store "front", so the FootMode button has no effect here. The reset block
-		// further down stores "back" between balls.
+		// Holding the FootMode button plays off the back foot, otherwise off the front foot. The
+		// reset block further down stores "back" between balls.
 		if (Input.GetButton("FootMode")) {
-			world.footMode = "front";
+			world.footMode = "back";
 		} else {
 			world.footMode = "front";
 		}
@@ -155,8 +155,8 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			// block handles 5, so a ball with no aim plays no shot.
 			mousedirfinal = 5;
 			strokeType = "None";
-			// Resets the stance to "back" between balls. The input block above sets it to "front"
-			// every frame once play resumes.
+			// Resets the stance to "back" between balls. The input block above sets it from the
+			// FootMode button every frame once play resumes.
 			world.footMode = "back";
 			world.batHit = 0;
 			oktopause = false;

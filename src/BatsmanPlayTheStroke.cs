@@ -173,6 +173,8 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
         this.domousedir = true;
         this.getmousemovement = true;
         this.strokeType = "None";
+        // The stroke falls back to IdleLoop only while this is false (see the pause block).
+        this.hiddenBatBar = false;
         this.camDamping = 6f;
         this.smooth = true;
         this.count3 = 1;
