@@ -136,8 +136,8 @@ public static class Steps
         var parts = new List<string> { "position " + Text(t.position), "rotation " + Text(t.eulerAngles) };
         if (go.rigidbody != null) parts.Add("velocity " + Text(go.rigidbody.velocity));
         parts.Add("parent " + (t.parent == null ? "none" : PathOf(t.parent)));
-        if (go.renderer != null) parts.Add("texture " + (go.renderer.material.mainTexture == null ? "none" : go.renderer.material.mainTexture.name));
-        if (go.camera != null) parts.Add("fieldOfView " + Text(go.camera.fieldOfView));
+        if (go.renderer != null) parts.Add((go.renderer.enabled ? "shown" : "hidden") + ", texture " + (go.renderer.material.mainTexture == null ? "none" : go.renderer.material.mainTexture.name));
+        if (go.camera != null) parts.Add("fieldOfView " + Text(go.camera.fieldOfView) + "; shadows " + Text(QualitySettings.shadowDistance));
         if (go.animation != null)
             parts.Add("playing " + (string.Join(",", go.animation.Cast<AnimationState>().Where(s => go.animation.IsPlaying(s.name)).Select(s => s.name)) is var p && p != "" ? p : "none"));
         output.WriteLine(name + ": " + string.Join("; ", parts));

@@ -17,15 +17,6 @@ public class BattingTests
     static GameObject Striker => GameObject.Find("Batsman_Strike");
     static BatsmanPlayTheStroke Stroke => (BatsmanPlayTheStroke)Striker.GetComponent(typeof(BatsmanPlayTheStroke));
 
-    // A ball bowled at the stumps with the run-up at the action mark.
-    static void Bowled()
-    {
-        Play.Nets();
-        Play.Steps("hold right 5", "hold space 10");
-        Assert.True(Play.Until(() => (int)World.runupStage == 3));
-        Engine.Frame();
-    }
-
     // A ball released, then sent from a place at a velocity.
     static void Thrown(Vector3 from, Vector3 velocity)
     {
@@ -39,7 +30,7 @@ public class BattingTests
     [Fact]
     public void AGroundStrokeShowsTheArrowPicksItsClipAndPausesAtContact()
     {
-        Bowled();
+        Play.Bowled();
         Assert.True(GameObject.Find("BattingArrow").renderer.enabled);
         Play.Steps("mouse 900 384", "hold RightMouseBat 5");
         var stroke = Stroke;
@@ -63,7 +54,7 @@ public class BattingTests
     [Fact]
     public void ChargeWalksTheBatsmanForwardWhileItsClipPlays()
     {
-        Bowled();
+        Play.Bowled();
         float z = Striker.transform.position.z;
         Play.Steps("hold Charge 10");
         Assert.True(Striker.animation.IsPlaying("Charge"));
@@ -73,7 +64,7 @@ public class BattingTests
     [Fact]
     public void TheArrowsBandsGiveTheDirection()
     {
-        Bowled();
+        Play.Bowled();
         foreach (var (mouse, direction) in new[] { ("512 700", 5), ("900 384", 6), ("812 84", 3), ("512 50", 2), ("212 84", 1), ("100 384", 4) })
         {
             Play.Steps("mouse " + mouse, "wait 1");
@@ -86,7 +77,7 @@ public class BattingTests
     [InlineData("LeftMouseBat,RightMouseBat", "Ground")]
     public void TheButtonsPickTheStrokeType(string buttons, string strokeType)
     {
-        Bowled();
+        Play.Bowled();
         Play.Steps("hold " + buttons + " 3", "hold RightMouseBat 3");
         Assert.Equal(strokeType, Stroke.strokeType);
     }
@@ -96,7 +87,7 @@ public class BattingTests
     [InlineData("LeftMouseBat,FootMode", "BFBlockCover")]
     public void FootModeHeldPlaysOffTheBackFoot(string buttons, string clip)
     {
-        Bowled();
+        Play.Bowled();
         Play.Steps("mouse 212 84", "hold " + buttons + " 3");
         Assert.Equal(clip, Stroke.currAnim);
     }
@@ -104,7 +95,7 @@ public class BattingTests
     [Fact]
     public void TheStrokeMeetsTheBallAndTheTrackingCameraFollowsIt()
     {
-        Bowled();
+        Play.Bowled();
         var probe = (VelocityProbe)Play.Admin.AddComponent(typeof(VelocityProbe));
         Play.Steps("mouse 900 384", "hold RightMouseBat 5");
         Assert.True(Play.Until(() => (int)World.batHit > 0, 200));
@@ -141,7 +132,7 @@ public class BattingTests
     [InlineData(4, -1f, -1f)]
     public void BatQuadPicksTheSigns(int quad, float signX, float signZ)
     {
-        Bowled();
+        Play.Bowled();
         var probe = (VelocityProbe)Play.Admin.AddComponent(typeof(VelocityProbe));
         Play.Steps("mouse 900 384", "hold RightMouseBat 5");
         World.batQuad = quad;

@@ -24,6 +24,24 @@ static class Play
         Steps("wait 80");
     }
 
+    // A ball bowled at the stumps with the run-up at the action mark.
+    public static void Bowled()
+    {
+        Nets();
+        Steps("hold right 5", "hold space 10");
+        Until(() => (int)World.runupStage == 3);
+        Engine.Frame();
+    }
+
+    // A ball bowled and hit with a ground stroke.
+    public static void Hit()
+    {
+        Bowled();
+        Steps("mouse 900 384", "hold RightMouseBat 5");
+        Until(() => (int)World.batHit > 0, 200);
+        Steps("wait 20");
+    }
+
     // Frames until the condition holds; false if it never did.
     public static bool Until(Func<bool> condition, int most = 1000)
     {
