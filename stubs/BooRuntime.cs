@@ -29,13 +29,13 @@ namespace Boo.Lang.Runtime
 			object instance = target is Type ? null : target;
 			if (member is PropertyInfo p)
 			{
-				object converted = ConvertForAssignment(value, p.PropertyType);
+				object converted = ConvertArgument(value, p.PropertyType);
 				Unwrap(() => { p.SetValue(instance, converted); return null; });
 			}
 			else
 			{
 				FieldInfo f = (FieldInfo)member;
-				object converted = ConvertForAssignment(value, f.FieldType);
+				object converted = ConvertArgument(value, f.FieldType);
 				Unwrap(() => { f.SetValue(instance, converted); return null; });
 			}
 			return value;
@@ -68,18 +68,6 @@ namespace Boo.Lang.Runtime
 			if (sawReadOnly)
 				throw new MissingMemberException(type.FullName + "." + name + " cannot be " + (forWrite ? "set." : "read."));
 			throw new MissingMemberException(type.FullName, name);
-		}
-
-		static object ConvertForAssignment(object value, Type memberType)
-		{
-			if (value == null || memberType.IsInstanceOfType(value)) return value;
-			Type target = Nullable.GetUnderlyingType(memberType) ?? memberType;
-			if (IsNumber(value))
-			{
-				if (IsNumericType(target)) return ConvertNumber(value, target);
-				if (target.IsEnum) return Enum.ToObject(target, ConvertNumber(value, typeof(long)));
-			}
-			return value;
 		}
 
 		// ---------------------------------------------------------------- indexing
@@ -155,87 +143,28 @@ namespace Boo.Lang.Runtime
 
 		static bool IsMoreDerived(Type a, Type b) => a != b && b != null && b.IsAssignableFrom(a);
 
-		// Scores the fit of args to m's parameters (lower is better), handling optional
-		// parameters and a trailing params array, and produces the converted arguments.
+		// Scores the fit of args to m's parameters (lower is better) and converts the arguments.
 		static bool TryBind(MethodBase m, object[] args, out int score, out object[] converted)
 		{
 			score = 0; converted = null;
 			ParameterInfo[] ps = m.GetParameters();
-			foreach (ParameterInfo p in ps) if (p.ParameterType.IsByRef || p.ParameterType.IsPointer) return false;
-
-			// Normal form: one argument per parameter, missing trailing ones optional.
-			if (args.Length <= ps.Length)
+			if (ps.Length != args.Length) return false;
+			object[] result = new object[ps.Length];
+			for (int i = 0; i < ps.Length; i++)
 			{
-				object[] result = new object[ps.Length];
-				int total = 0;
-				bool ok = true;
-				for (int i = 0; i < ps.Length && ok; i++)
-				{
-					if (i < args.Length)
-					{
-						int s = ArgumentScore(args[i], ps[i].ParameterType);
-						if (s < 0) ok = false;
-						else { total += s; result[i] = ConvertArgument(args[i], ps[i].ParameterType); }
-					}
-					else if (ps[i].HasDefaultValue) { result[i] = DefaultOf(ps[i]); total += 1; }
-					else if (IsParamArray(ps[i]) && i == ps.Length - 1) { result[i] = System.Array.CreateInstance(ps[i].ParameterType.GetElementType(), 0); total += 2; }
-					else ok = false;
-				}
-				if (ok) { score = total; converted = result; return true; }
+				int s = ArgumentScore(args[i], ps[i].ParameterType);
+				if (s < 0) return false;
+				score += s;
+				result[i] = ConvertArgument(args[i], ps[i].ParameterType);
 			}
-
-			// Expanded form: the trailing arguments go into the params array.
-			if (ps.Length > 0 && IsParamArray(ps[ps.Length - 1]) && args.Length >= ps.Length - 1)
-			{
-				int fixedCount = ps.Length - 1;
-				Type elementType = ps[fixedCount].ParameterType.GetElementType();
-				object[] result = new object[ps.Length];
-				int total = 2;
-				for (int i = 0; i < fixedCount; i++)
-				{
-					int s = ArgumentScore(args[i], ps[i].ParameterType);
-					if (s < 0) return false;
-					total += s;
-					result[i] = ConvertArgument(args[i], ps[i].ParameterType);
-				}
-				System.Array rest = System.Array.CreateInstance(elementType, args.Length - fixedCount);
-				for (int i = fixedCount; i < args.Length; i++)
-				{
-					int s = ArgumentScore(args[i], elementType);
-					if (s < 0) return false;
-					total += s;
-					rest.SetValue(ConvertArgument(args[i], elementType), i - fixedCount);
-				}
-				result[fixedCount] = rest;
-				score = total; converted = result;
-				return true;
-			}
-			return false;
-		}
-
-		static bool IsParamArray(ParameterInfo p) =>
-			p.ParameterType.IsArray && p.IsDefined(typeof(ParamArrayAttribute), false);
-
-		static object DefaultOf(ParameterInfo p)
-		{
-			object v = p.DefaultValue;
-			if (v == null || v == DBNull.Value || v == Missing.Value)
-				return p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null;
-			if (p.ParameterType.IsEnum && !p.ParameterType.IsInstanceOfType(v)) return Enum.ToObject(p.ParameterType, v);
-			return v;
+			converted = result;
+			return true;
 		}
 
 		// -1: not applicable. 0: exact. 10-20: numeric widening. 30-60: reference conversion,
 		// boxing or null. 100: numeric narrowing or number to enum.
 		static int ArgumentScore(object arg, Type paramType)
 		{
-			Type underlying = Nullable.GetUnderlyingType(paramType);
-			if (underlying != null)
-			{
-				if (arg == null) return 40;
-				int s = ArgumentScore(arg, underlying);
-				return s < 0 ? -1 : s + 1;
-			}
 			if (arg == null) return paramType.IsValueType ? -1 : 40;
 			Type argType = arg.GetType();
 			if (argType == paramType) return 0;
@@ -259,9 +188,8 @@ namespace Boo.Lang.Runtime
 		static object ConvertArgument(object arg, Type paramType)
 		{
 			if (arg == null || paramType.IsInstanceOfType(arg)) return arg;
-			Type target = Nullable.GetUnderlyingType(paramType) ?? paramType;
-			if (IsNumber(arg) && IsNumericType(target)) return ConvertNumber(arg, target);
-			if (IsNumber(arg) && target.IsEnum) return Enum.ToObject(target, ConvertNumber(arg, typeof(long)));
+			if (IsNumber(arg) && IsNumericType(paramType)) return ConvertNumber(arg, paramType);
+			if (IsNumber(arg) && paramType.IsEnum) return Enum.ToObject(paramType, ConvertNumber(arg, typeof(long)));
 			return arg;
 		}
 
@@ -398,8 +326,7 @@ namespace Boo.Lang.Runtime
 		public static object Coerce(object value, Type toType)
 		{
 			if (value == null || toType.IsInstanceOfType(value)) return value;
-			Type target = Nullable.GetUnderlyingType(toType) ?? toType;
-			if (IsNumber(value) && IsNumericType(target)) return ConvertNumber(value, target);
+			if (IsNumber(value) && IsNumericType(toType)) return ConvertNumber(value, toType);
 			throw new InvalidCastException("Cannot convert " + value.GetType().FullName + " to " + toType.FullName + ".");
 		}
 
@@ -411,11 +338,8 @@ namespace Boo.Lang.Runtime
 
 		// ---------------------------------------------------------------- numbers
 
-		static readonly Type[] NumericOrder =
-		{
-			typeof(sbyte), typeof(byte), typeof(short), typeof(ushort), typeof(int), typeof(uint),
-			typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal)
-		};
+		// The numbers the scripts use, each converting implicitly to those after it.
+		static readonly Type[] NumericOrder = { typeof(int), typeof(long), typeof(float), typeof(double) };
 
 		static int NumericRank(Type t) => System.Array.IndexOf(NumericOrder, t);
 
@@ -423,31 +347,16 @@ namespace Boo.Lang.Runtime
 
 		static bool IsNumber(object value) => value != null && IsNumericType(value.GetType());
 
-		// The implicit numeric conversions of C#.
-		static bool IsWidening(Type from, Type to)
-		{
-			if (from == to) return true;
-			if (to == typeof(double)) return from != typeof(decimal);
-			if (to == typeof(float)) return from != typeof(double) && from != typeof(decimal);
-			if (to == typeof(decimal)) return from != typeof(float) && from != typeof(double);
-			if (from == typeof(sbyte)) return to == typeof(short) || to == typeof(int) || to == typeof(long);
-			if (from == typeof(byte)) return to == typeof(short) || to == typeof(ushort) || to == typeof(int) || to == typeof(uint) || to == typeof(long) || to == typeof(ulong);
-			if (from == typeof(short)) return to == typeof(int) || to == typeof(long);
-			if (from == typeof(ushort)) return to == typeof(int) || to == typeof(uint) || to == typeof(long) || to == typeof(ulong);
-			if (from == typeof(int)) return to == typeof(long);
-			if (from == typeof(uint)) return to == typeof(long) || to == typeof(ulong);
-			return false;
-		}
+		static bool IsWidening(Type from, Type to) => NumericRank(from) <= NumericRank(to);
 
 		// Floating values going to an integral type are truncated toward zero.
 		static object ConvertNumber(object value, Type to)
 		{
 			if (value.GetType() == to) return value;
-			if ((value is float || value is double) && NumericRank(to) <= NumericRank(typeof(ulong)))
+			if ((value is float || value is double) && (to == typeof(int) || to == typeof(long)))
 			{
 				double d = Math.Truncate(Convert.ToDouble(value, CultureInfo.InvariantCulture));
-				if (to == typeof(int)) return unchecked((int)(long)d);
-				return Convert.ChangeType(d, to, CultureInfo.InvariantCulture);
+				return to == typeof(int) ? unchecked((int)(long)d) : (object)(long)d;
 			}
 			return Convert.ChangeType(value, to, CultureInfo.InvariantCulture);
 		}

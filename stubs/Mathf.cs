@@ -8,19 +8,14 @@ namespace UnityEngine
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
         public const float Rad2Deg = 180f / PI;
-        public const float Epsilon = float.Epsilon;
-        public const float Infinity = float.PositiveInfinity;
 
         public static float Abs(float f) => Math.Abs(f);
-        public static int Abs(int i) => Math.Abs(i);
         public static float Sin(float f) => (float)Math.Sin(f);
         public static float Cos(float f) => (float)Math.Cos(f);
         public static float Tan(float f) => (float)Math.Tan(f);
-        public static float Atan(float f) => (float)Math.Atan(f);
         public static float Atan2(float y, float x) => (float)Math.Atan2(y, x);
         public static float Sqrt(float f) => (float)Math.Sqrt(f);
         public static float Pow(float f, float p) => (float)Math.Pow(f, p);
-        public static float Exp(float p) => (float)Math.Exp(p);
         public static float Min(float a, float b) => a < b ? a : b;
         public static float Max(float a, float b) => a > b ? a : b;
         public static int Min(int a, int b) => a < b ? a : b;
@@ -43,35 +38,17 @@ namespace UnityEngine
         // t wrapped into [0, length], like a modulo that is never negative.
         public static float Repeat(float t, float length) =>
             Clamp(t - (float)Math.Floor(t / length) * length, 0f, length);
-
-        public static float DeltaAngle(float current, float target)
-        {
-            float delta = Repeat(target - current, 360f);
-            if (delta > 180f) delta -= 360f;
-            return delta;
-        }
-
-        public static bool Approximately(float a, float b) =>
-            Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), Epsilon * 8f);
-
-        // Halves go to the even number, as Unity's (it uses Math.Round).
-        public static float Round(float f) => (float)Math.Round(f);
-        public static float Floor(float f) => (float)Math.Floor(f);
-        public static float Sign(float f) => f >= 0f ? 1f : -1f;
     }
 
     public static class Random
     {
         static readonly System.Random rng = new System.Random();
 
-        // 0..1 with both ends reachable: Next() gives 0..int.MaxValue-1.
-        public static float value => (float)(rng.Next() / (double)(int.MaxValue - 1));
-
         public static int Range(int min, int max) => min >= max ? min : rng.Next(min, max);
         public static float Range(float min, float max)
         {
             // Clamped so rounding cannot step past either end.
-            float r = min + (max - min) * value;
+            float r = min + (max - min) * (float)(rng.Next() / (double)(int.MaxValue - 1));
             return Mathf.Clamp(r, Mathf.Min(min, max), Mathf.Max(min, max));
         }
     }

@@ -64,7 +64,6 @@ namespace UnityEngine
         }
 
         public Transform transform => (Transform)components[0];
-        public GameObject gameObject => this;
 
         internal T Attach<T>(T c) where T : Component
         {

@@ -1,6 +1,5 @@
 // Stand-in for Unity's Quaternion, written for this project (not Unity's code).
 using System;
-using System.Globalization;
 
 namespace UnityEngine
 {
@@ -185,8 +184,5 @@ namespace UnityEngine
                 v.y + q.w * ty + (q.z * tx - q.x * tz),
                 v.z + q.w * tz + (q.x * ty - q.y * tx));
         }
-
-        public override string ToString() =>
-            string.Format(CultureInfo.InvariantCulture, "({0:F1}, {1:F1}, {2:F1}, {3:F1})", x, y, z, w);
     }
 }
