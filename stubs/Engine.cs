@@ -13,6 +13,7 @@ namespace UnityEngine
         internal static readonly List<(float due, MonoBehaviour target, string method)> timers = new List<(float, MonoBehaviour, string)>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
         internal static bool loaded;
+        static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
         // What the host reads: the text drawn by the last frame's OnGUI, every sound played
         // (clip name, volume) and every exception a message threw (script, message, exception).
@@ -77,8 +78,9 @@ namespace UnityEngine
         // Calls a message by name, if the script has it; an exception is printed and recorded.
         internal static void Send(Component c, string message, params object[] args)
         {
-            var types = Array.ConvertAll(args, a => a.GetType());
-            MethodInfo m = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
+            var key = (c.GetType(), message);
+            if (!messages.TryGetValue(key, out MethodInfo m))
+                messages[key] = m = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Array.ConvertAll(args, a => a.GetType()), null);
             if (m == null) return;
             try { m.Invoke(c, args); }
             catch (TargetInvocationException e)

@@ -20,9 +20,8 @@ public class BattingTests
     // A ball released, then sent from a place at a velocity.
     static void Thrown(Vector3 from, Vector3 velocity)
     {
-        Play.Nets();
-        Play.Steps("hold space 10");
-        Assert.True(Play.Until(() => Ball.transform.parent == null));
+        Play.Released();
+        Assert.Null(Ball.transform.parent);
         Ball.transform.position = from;
         Ball.rigidbody.velocity = velocity;
     }

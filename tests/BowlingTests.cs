@@ -149,10 +149,7 @@ public class BowlingTests
     [Fact]
     public void TheBallIsReleasedOnceADelivery()
     {
-        Play.Nets();
-        Play.Steps("hold space 10");
-        var world = Play.World;
-        Play.Until(() => Ball.transform.parent == null);
+        Play.Released();
         float released = Ball.rigidbody.velocity.y;
         Play.Steps("wait 10");
         Assert.Equal(released - 10 * 9.81f * 0.02f, Ball.rigidbody.velocity.y, 1);

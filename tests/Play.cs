@@ -33,6 +33,14 @@ static class Play
         Engine.Frame();
     }
 
+    // A ball bowled straight and just let go.
+    public static void Released()
+    {
+        Nets();
+        Steps("hold space 10");
+        Until(() => GameObject.Find("Ball").transform.parent == null);
+    }
+
     // A ball bowled and hit with a ground stroke.
     public static void Hit()
     {

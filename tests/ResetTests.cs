@@ -116,9 +116,7 @@ public class ResetTests
     [Fact]
     public void MFreezesTheBallAndBPushesIt()
     {
-        Play.Nets();
-        Play.Steps("hold space 10");
-        Play.Until(() => Ball.transform.parent == null);
+        Play.Released();
         var before = Ball.rigidbody.velocity;
         Play.Steps("press b");
         Assert.True(Ball.rigidbody.velocity.z > before.z);
