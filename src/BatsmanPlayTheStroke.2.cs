@@ -79,12 +79,13 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			// written. Unity returns it normalised to the range 0 to 360, so a negative written
 			// value such as -90 comes back as 270 and the bands below can assume 0 to 360.
 			float arrowAngle = arrowTransform.eulerAngles.y;
-			// The nine bands give only the values 1 to 6. Everything within 67.5 degrees of
-			// straight up gives 5. Example: yaw 225 falls in the 193.5 to 247.5 band and gives 1.
+			// The nine bands follow the numeric keypad: 4 left, 6 right, 1 2 3 along the bottom, 7
+			// and 9 up-left and up-right, and 5 within 13.5 degrees of straight up. Example: yaw 225
+			// falls in the 193.5 to 247.5 band and gives 1.
 			if (arrowAngle >= 0 && arrowAngle <= 13.5f) {
 				mousedirfinal = 5;
 			} else if (arrowAngle > 13.5f && arrowAngle <= 67.5f) {
-				mousedirfinal = 5;
+				mousedirfinal = 9;
 			} else if (arrowAngle > 67.5f && arrowAngle <= 112.5f) {
 				mousedirfinal = 6;
 			} else if (arrowAngle > 112.5f && arrowAngle <= 166.5f) {
@@ -96,7 +97,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			} else if (arrowAngle > 247.5f && arrowAngle <= 292.5f) {
 				mousedirfinal = 4;
 			} else if (arrowAngle > 292.5f && arrowAngle <= 346.5f) {
-				mousedirfinal = 5;
+				mousedirfinal = 7;
 			} else if (arrowAngle > 346.5f && arrowAngle < 360f) {
 				mousedirfinal = 5;
 			}
@@ -106,8 +107,8 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			if (strokeType == "Lofted") {
 				if (Input.GetButton("LeftMouseBat") || Input.GetButton("RightMouseBat")) BattingPowerbar();
 			}
-			// For non-lofted strokes the left button selects "Defensive" and the right selects
-			// "Ground". If both are held, the right button runs second and "Ground" wins.
+			// For non-lofted strokes the left button selects "Defensive", the right selects
+			// "Ground", and both held together select "Lofted".
 			// doneonce4 freezes the choice once the buttons are released.
 			if (strokeType != "Lofted" && !doneonce4) {
 				if (Input.GetButton("LeftMouseBat")) {
@@ -118,13 +119,13 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 					BattingPowerbar();
 					strokeType = "Ground";
 				}
+				if (Input.GetButton("LeftMouseBat") && Input.GetButton("RightMouseBat")) strokeType = "Lofted";
 			}
 			// Releasing both buttons after a stroke type is chosen latches doneonce4. The stroke
 			// type can then no longer be changed for this ball.
 			if (strokeType != "None" && !Input.GetButton("LeftMouseBat") && !Input.GetButton("RightMouseBat")) {
 				doneonce4 = true;
-				// mousedirfinal is only ever set to 1 through 6 in the code shown, so this
-				// condition is not met from the arrow alone.
+				// The up-left (7) and up-right (9) sectors record batHit 5 at release.
 				if ((dynamic)mousedirfinal > 6) world.batHit = 5;
 			}
 		}

@@ -64,7 +64,7 @@ public class BattingTests
     public void TheArrowsBandsGiveTheDirection()
     {
         Play.Bowled();
-        foreach (var (mouse, direction) in new[] { ("512 700", 5), ("900 384", 6), ("812 84", 3), ("512 50", 2), ("212 84", 1), ("100 384", 4) })
+        foreach (var (mouse, direction) in new[] { ("512 700", 5), ("900 384", 6), ("812 84", 3), ("512 50", 2), ("212 84", 1), ("100 384", 4), ("212 684", 7), ("812 684", 9) })
         {
             Play.Steps("mouse " + mouse, "wait 1");
             Assert.Equal(direction, Stroke.mousedirfinal);
@@ -73,7 +73,7 @@ public class BattingTests
 
     [Theory]
     [InlineData("LeftMouseBat", "Defensive")]
-    [InlineData("LeftMouseBat,RightMouseBat", "Ground")]
+    [InlineData("LeftMouseBat,RightMouseBat", "Lofted")]
     public void TheButtonsPickTheStrokeType(string buttons, string strokeType)
     {
         Play.Bowled();
@@ -122,6 +122,20 @@ public class BattingTests
         Engine.Frame();
         var toBall = (Ball.transform.position - cam.transform.position).normalized;
         Assert.True((cam.transform.rotation * Vector3.forward - toBall).magnitude < 1e-3f);
+    }
+
+    [Fact]
+    public void ALoftedStrokeSendsTheBallBackUpThePitch()
+    {
+        Play.Bowled();
+        var probe = (VelocityProbe)Play.Admin.AddComponent(typeof(VelocityProbe));
+        Play.Steps("mouse 512 50", "hold LeftMouseBat,RightMouseBat 5");
+        Assert.True(Striker.animation.IsPlaying("LoftedStraightDrive"));
+        Assert.True(Play.Until(() => (int)World.batHit > 0, 200));
+        Assert.InRange((int)World.batHit, 2, 4);
+        Engine.Frame();
+        Assert.Equal(World.batVelocity, probe.velocity.magnitude, 1);
+        Assert.True(probe.velocity.z < -15f, probe.velocity.ToString());
     }
 
     [Theory]
