@@ -17,10 +17,10 @@ public class BowlFast : MonoBehaviour
 	{
 	}
 
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
-		// GetKeyDown is true only in the frame the key goes down, and FixedUpdate may skip or
-		// repeat frames, so a press can be missed here.
+		// GetKeyDown is true only in the frame the key goes down, so it is read in Update, which
+		// runs every frame; FixedUpdate may skip or repeat frames and miss the press.
 		if (Input.GetKeyDown("b"))
 			base.rigidbody.AddForce(0f, 0f, 1f);
 	}
