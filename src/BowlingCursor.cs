@@ -33,10 +33,9 @@ public class BowlingCursor : MonoBehaviour
         else
         {
             cursorSide = "left";
-            // On the left side the magnitude of yang is used and the sign is applied later by
-            // subtracting from ballreleasex, so a negative yang still moves the ball left rather
-            // than flipping back right.
-            tempyang = UnityRuntimeServices.Invoke(typeof(Mathf), "Abs", new object[] { UnityRuntimeServices.GetProperty(worldScript, "yang") }, typeof(MonoBehaviour));
+            // On the left side yang is negated and the sign is applied again by subtracting from
+            // ballreleasex, so a negative yang moves the ball left and a positive one right.
+            tempyang = RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "yang"), -1f);
         }
         // Angles are stored in degrees; 0.017453292 is pi/180. With bowlVelocity 30 and xang 0,
         // viz is 30 and viy is 0.
@@ -48,11 +47,10 @@ public class BowlingCursor : MonoBehaviour
         RuntimeServices.SetProperty(worldScript, "vix", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "viz"), Mathf.Tan(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", tempyang, 0.017453292f)))));
         tempGrav = RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "grav"), -1f);
         // Flight time is the positive root of releaseHeight + vy*t - (g/2)*t^2 = 0, taking
-        // tempGrav as the downward magnitude (grav negated). The first term uses viz*sin(xang)
-        // rather than viy, and the root term uses bowlVelocity*sin(xang), so the two vertical
-        // speeds differ unless cos(xang) is 1. Example: vy 0, g 9.81, release height 2 gives
+        // tempGrav as the downward magnitude (grav negated); vy is viy, which the root term
+        // writes as bowlVelocity*sin(xang). Example: vy 0, g 9.81, release height 2 gives
         // sqrt(39.24)/9.81, about 0.64 s.
-        RuntimeServices.SetProperty(worldScript, "flightTime", RuntimeServices.InvokeBinaryOperator("op_Division", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "viz"), Mathf.Sin(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), 0.017453292f)))), Mathf.Sqrt(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", Mathf.Pow(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocity"), Mathf.Sin(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), 0.017453292f))))), 2), RuntimeServices.InvokeBinaryOperator("op_Multiply", RuntimeServices.InvokeBinaryOperator("op_Multiply", 2, tempGrav), UnityRuntimeServices.GetProperty(worldScript, "ballreleasey")))))), tempGrav));
+        RuntimeServices.SetProperty(worldScript, "flightTime", RuntimeServices.InvokeBinaryOperator("op_Division", RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(worldScript, "viy"), Mathf.Sqrt(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Addition", Mathf.Pow(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocity"), Mathf.Sin(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), 0.017453292f))))), 2), RuntimeServices.InvokeBinaryOperator("op_Multiply", RuntimeServices.InvokeBinaryOperator("op_Multiply", 2, tempGrav), UnityRuntimeServices.GetProperty(worldScript, "ballreleasey")))))), tempGrav));
         tempz = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(worldScript, "ballreleasez"), RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "viz"), UnityRuntimeServices.GetProperty(worldScript, "flightTime")));
         if (RuntimeServices.EqualityOperator(cursorSide, "right"))
             tempx = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(worldScript, "ballreleasex"), RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "vix"), UnityRuntimeServices.GetProperty(worldScript, "flightTime")));
