@@ -140,13 +140,12 @@ public partial class ReadPlayers : MonoBehaviour
             NonbatsmanSunnies = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/Sunnies"));
             if (RuntimeServices.EqualityOperator(tempvalw, "Keeper"))
             {
-                // Only the keeper prefab is searched for gloves and kneepads. Only the other
-                // prefabs are searched for the extra headgear and the two head meshes.
+                // Only the keeper prefab is searched for gloves and kneepads. Every prefab, the
+                // keeper's too, is searched for the extra headgear and the two head meshes below.
                 NonbatsmanGloves = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/WickyGloves"));
                 NonbatsmanKneepadL = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b L Thigh/Bip01_Casual03b L Calf/KneepadLeft"));
                 NonbatsmanKneepadR = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b R Thigh/Bip01_Casual03b R Calf/KneepadRight"));
             }
-            else
             {
                 NonbatsmanWidebrim = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/Widebrim"));
                 NonbatsmanBaggyGreen = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/BaggyGreen"));

@@ -89,11 +89,11 @@ public class SceneCallTests
     static void Spawn(int matchType, object battingTeam, float weather = 3f, Action prepare = null)
     {
         var rp = Loaded();
-        prepare?.Invoke();
         rp.matchType = matchType;
         World.weatherMode = weather;
         rp.team1 = "INDT"; rp.team2 = "AUST";
         rp.ReadPlayers1(); rp.ReadPlayers2();
+        prepare?.Invoke();
         World.battingTeam = battingTeam is string name ? name : rp.team1;
         rp.LoadBatsmen(); rp.LoadBall(); rp.LoadFielders();
         Engine.Frame();
@@ -124,6 +124,9 @@ public class SceneCallTests
         {
             foreach (var hand in new[] { "RH", "LH" })
                 ((GameObject)Resources.Load("Players/Nonbatsman" + hand + "LS_Prefab")).AddComponent(typeof(LongSleeves));
+            // A bare-headed keeper: his own head meshes change, not the fielder's before him.
+            foreach (UnityScript.Lang.Array row in (UnityScript.Lang.Array)Players.playersT2)
+                if ((string)row[87] == "Keeper") row[45] = "0";
         });
         const string head = "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/";
         for (int n = 1; n <= 11; n++)
@@ -135,8 +138,7 @@ public class SceneCallTests
 
             bool vest = Code(33) == 3 || (Code(33) == 1 && weather < 3f);
             Assert.Equal("AUST_" + (vest ? "VEST" : "TEST") + (role == "Keeper" ? "_1b.png" : "_1a.png"), Play.Texture(name + "/Fielder"));
-            if (role == "Keeper") continue;
-            Assert.Equal(Code(34) == 3 || (Code(34) == 1 && weather < 3f), GameObject.Find(name).GetComponent(typeof(LongSleeves)) != null);
+            if (role != "Keeper") Assert.Equal(Code(34) == 3 || (Code(34) == 1 && weather < 3f), GameObject.Find(name).GetComponent(typeof(LongSleeves)) != null);
             if (role == "Bowler")
             {
                 Assert.False(Shown(head + "Cap") || Shown(head + "BaggyGreen") || Shown(head + "Sunnies") || Shown("/Head"));
