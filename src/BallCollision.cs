@@ -391,7 +391,7 @@ public class BallCollision : MonoBehaviour
 		this.bail1 = UnityEngine.GameObject.Find("BailOffNorth");
 		this.bail2 = UnityEngine.GameObject.Find("BailLegNorth");
 		this.stump1 = UnityEngine.GameObject.Find("StumpOffNorth");
-		this.stump1 = UnityEngine.GameObject.Find("StumpMidNorth");
-		this.stump1 = UnityEngine.GameObject.Find("StumpLegNorth");
+		this.stump2 = UnityEngine.GameObject.Find("StumpMidNorth");
+		this.stump3 = UnityEngine.GameObject.Find("StumpLegNorth");
 	}
 }

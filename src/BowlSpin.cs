@@ -49,7 +49,7 @@ public class BowlSpin : MonoBehaviour
 		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "practiceNets"), false))
 		{
 			if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "currBowlerType"), "Pacer"))
-				transform.localPosition = new Vector3(0.38f, -0.207572f, 8.8621f);
+				transform.localPosition = new Vector3(0.055f, -0.029999f, 0.4622981f);
 			else
 				transform.localPosition = new Vector3(0.0567f, -0.0359f, 0.5568541f);
 			base.renderer.enabled = false;
