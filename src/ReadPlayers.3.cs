@@ -146,13 +146,11 @@ public partial class ReadPlayers : MonoBehaviour
                 NonbatsmanKneepadL = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b L Thigh/Bip01_Casual03b L Calf/KneepadLeft"));
                 NonbatsmanKneepadR = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b R Thigh/Bip01_Casual03b R Calf/KneepadRight"));
             }
-            {
-                NonbatsmanWidebrim = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/Widebrim"));
-                NonbatsmanBaggyGreen = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/BaggyGreen"));
-                NonbatsmanTurban = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/Turban"));
-                NonbatsmanHead = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Head"));
-                NonbatsmanHeadClone = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/HeadClone"));
-            }
+            NonbatsmanWidebrim = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/Widebrim"));
+            NonbatsmanBaggyGreen = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/BaggyGreen"));
+            NonbatsmanTurban = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b Head/Turban"));
+            NonbatsmanHead = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/Head"));
+            NonbatsmanHeadClone = GameObject.Find(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Fielder", checked(z + 1)), "/HeadClone"));
             // The texture method is picked by the fielding side and the format. It runs after this
             // fielder's parts have been looked up and before any headgear is hidden or shown.
             if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "battingTeam"), team1))
