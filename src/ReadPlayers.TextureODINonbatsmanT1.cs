@@ -18,19 +18,19 @@ public partial class ReadPlayers : MonoBehaviour
             url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Kits/ODI/"), team1), "_ODI_1a.png");
         // LoadImageIntoTexture resizes the texture to the loaded image, so these starting
         // dimensions and the ones below do not fix the final size.
-        var tex = new Texture2D(512, 512, TextureFormat.ARGB32, false);
+        var bodyTexture = new Texture2D(512, 512, TextureFormat.ARGB32, false);
         // Reading renderer.material gives this renderer its own material instance. The texture
         // swap therefore touches only this part, not other objects sharing the material.
-        var material = UnityRuntimeServices.GetProperty(Nonbatsman, "renderer");
-        var material2 = UnityRuntimeServices.GetProperty(material, "material");
-        RuntimeServices.SetProperty(material2, "mainTexture", tex);
+        var bodyRenderer = UnityRuntimeServices.GetProperty(Nonbatsman, "renderer");
+        var bodyMaterial = UnityRuntimeServices.GetProperty(bodyRenderer, "material");
+        RuntimeServices.SetProperty(bodyMaterial, "mainTexture", bodyTexture);
         // The late-bound chain works on copies. This call writes the changed material back into
         // the renderer and the renderer back into the part, so the new texture is actually set. It
         // must stay directly after the SetProperty call.
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material, "material", material2),
-            new UnityRuntimeServices.MemberValueTypeChange(Nonbatsman, "renderer", material)
+            new UnityRuntimeServices.MemberValueTypeChange(bodyRenderer, "material", bodyMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(Nonbatsman, "renderer", bodyRenderer)
         });
         www = new WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         // The target is looked up again through renderer.material.mainTexture. That is the texture
@@ -42,14 +42,14 @@ public partial class ReadPlayers : MonoBehaviour
         // The cap, the helmet and the baggy green all load this same Helmet<team> file. Only the
         // wide brim uses its own Widebrim<team> file.
         url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team1), ".png");
-        var tex2 = new Texture2D(256, 256, TextureFormat.ARGB32, false);
-        var material3 = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-        var material4 = UnityRuntimeServices.GetProperty(material3, "material");
-        RuntimeServices.SetProperty(material4, "mainTexture", tex2);
+        var capTexture = new Texture2D(256, 256, TextureFormat.ARGB32, false);
+        var capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
+        var capMaterial = UnityRuntimeServices.GetProperty(capRenderer, "material");
+        RuntimeServices.SetProperty(capMaterial, "mainTexture", capTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material3, "material", material4),
-            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", material3)
+            new UnityRuntimeServices.MemberValueTypeChange(capRenderer, "material", capMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer)
         });
         www = new WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new[]
@@ -57,14 +57,14 @@ public partial class ReadPlayers : MonoBehaviour
             UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer"), "material"), "mainTexture")
         }, typeof(MonoBehaviour));
         url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team1), ".png");
-        var tex3 = new Texture2D(256, 256, TextureFormat.ARGB32, false);
-        var material5 = UnityRuntimeServices.GetProperty(NonbatsmanHelmet, "renderer");
-        var material6 = UnityRuntimeServices.GetProperty(material5, "material");
-        RuntimeServices.SetProperty(material6, "mainTexture", tex3);
+        var helmetTexture = new Texture2D(256, 256, TextureFormat.ARGB32, false);
+        var helmetRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHelmet, "renderer");
+        var helmetMaterial = UnityRuntimeServices.GetProperty(helmetRenderer, "material");
+        RuntimeServices.SetProperty(helmetMaterial, "mainTexture", helmetTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material5, "material", material6),
-            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHelmet, "renderer", material5)
+            new UnityRuntimeServices.MemberValueTypeChange(helmetRenderer, "material", helmetMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHelmet, "renderer", helmetRenderer)
         });
         www = new WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new[]
@@ -78,23 +78,23 @@ public partial class ReadPlayers : MonoBehaviour
             // One file feeds both pads. For example, team1 "India" gives
             // .../Materials/Pads/ODI/Pads_India.png.
             url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Pads/ODI/Pads_"), team1), ".png");
-            var tex4 = new Texture2D(103, 256, TextureFormat.ARGB32, false);
-            var material7 = UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer");
-            var material8 = UnityRuntimeServices.GetProperty(material7, "material");
-            RuntimeServices.SetProperty(material8, "mainTexture", tex4);
+            var padLTexture = new Texture2D(103, 256, TextureFormat.ARGB32, false);
+            var padLRenderer = UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer");
+            var padLMaterial = UnityRuntimeServices.GetProperty(padLRenderer, "material");
+            RuntimeServices.SetProperty(padLMaterial, "mainTexture", padLTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
             {
-                new UnityRuntimeServices.MemberValueTypeChange(material7, "material", material8),
-                new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadL, "renderer", material7)
+                new UnityRuntimeServices.MemberValueTypeChange(padLRenderer, "material", padLMaterial),
+                new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadL, "renderer", padLRenderer)
             });
-            var tex5 = new Texture2D(103, 256, TextureFormat.ARGB32, false);
-            var material9 = UnityRuntimeServices.GetProperty(NonbatsmanKneepadR, "renderer");
-            var material10 = UnityRuntimeServices.GetProperty(material9, "material");
-            RuntimeServices.SetProperty(material10, "mainTexture", tex5);
+            var padRTexture = new Texture2D(103, 256, TextureFormat.ARGB32, false);
+            var padRRenderer = UnityRuntimeServices.GetProperty(NonbatsmanKneepadR, "renderer");
+            var padRMaterial = UnityRuntimeServices.GetProperty(padRRenderer, "material");
+            RuntimeServices.SetProperty(padRMaterial, "mainTexture", padRTexture);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
             {
-                new UnityRuntimeServices.MemberValueTypeChange(material9, "material", material10),
-                new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadR, "renderer", material9)
+                new UnityRuntimeServices.MemberValueTypeChange(padRRenderer, "material", padRMaterial),
+                new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadR, "renderer", padRRenderer)
             });
             // A single WWW is created for the pad file, and both textures below are filled from
             // it, left pad first.
@@ -110,14 +110,14 @@ public partial class ReadPlayers : MonoBehaviour
         }
 
         url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Headgear/ODI/Widebrim"), team1), ".png");
-        var tex6 = new Texture2D(256, 256, TextureFormat.ARGB32, false);
-        var material11 = UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer");
-        var material12 = UnityRuntimeServices.GetProperty(material11, "material");
-        RuntimeServices.SetProperty(material12, "mainTexture", tex6);
+        var widebrimTexture = new Texture2D(256, 256, TextureFormat.ARGB32, false);
+        var widebrimRenderer = UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer");
+        var widebrimMaterial = UnityRuntimeServices.GetProperty(widebrimRenderer, "material");
+        RuntimeServices.SetProperty(widebrimMaterial, "mainTexture", widebrimTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material11, "material", material12),
-            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanWidebrim, "renderer", material11)
+            new UnityRuntimeServices.MemberValueTypeChange(widebrimRenderer, "material", widebrimMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanWidebrim, "renderer", widebrimRenderer)
         });
         www = new WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new[]
@@ -125,14 +125,14 @@ public partial class ReadPlayers : MonoBehaviour
             UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer"), "material"), "mainTexture")
         }, typeof(MonoBehaviour));
         url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team1), ".png");
-        var tex7 = new Texture2D(256, 256, TextureFormat.ARGB32, false);
-        var material13 = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
-        var material14 = UnityRuntimeServices.GetProperty(material13, "material");
-        RuntimeServices.SetProperty(material14, "mainTexture", tex7);
+        var baggyGreenTexture = new Texture2D(256, 256, TextureFormat.ARGB32, false);
+        var baggyGreenRenderer = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
+        var baggyGreenMaterial = UnityRuntimeServices.GetProperty(baggyGreenRenderer, "material");
+        RuntimeServices.SetProperty(baggyGreenMaterial, "mainTexture", baggyGreenTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material13, "material", material14),
-            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanBaggyGreen, "renderer", material13)
+            new UnityRuntimeServices.MemberValueTypeChange(baggyGreenRenderer, "material", baggyGreenMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanBaggyGreen, "renderer", baggyGreenRenderer)
         });
         www = new WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new[]
@@ -142,25 +142,25 @@ public partial class ReadPlayers : MonoBehaviour
         // The head and its clone load the outfield kit file ending in _ODI_1a.png, even for a
         // keeper. The same file carries the head texture.
         url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", Application.dataPath), "/Materials/Kits/ODI/"), team1), "_ODI_1a.png");
-        var tex8 = new Texture2D(256, 256, TextureFormat.ARGB32, false);
-        var material15 = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
-        var material16 = UnityRuntimeServices.GetProperty(material15, "material");
-        RuntimeServices.SetProperty(material16, "mainTexture", tex8);
+        var headTexture = new Texture2D(256, 256, TextureFormat.ARGB32, false);
+        var headRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
+        var headMaterial = UnityRuntimeServices.GetProperty(headRenderer, "material");
+        RuntimeServices.SetProperty(headMaterial, "mainTexture", headTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material15, "material", material16),
-            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHead, "renderer", material15)
+            new UnityRuntimeServices.MemberValueTypeChange(headRenderer, "material", headMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHead, "renderer", headRenderer)
         });
-        // The clone gets its own texture object rather than sharing tex8. Both are then filled
+        // The clone gets its own texture object rather than sharing headTexture. Both are then filled
         // from the one WWW below, so they start with the same image but are separate objects.
-        var tex9 = new Texture2D(256, 256, TextureFormat.ARGB32, false);
-        var material17 = UnityRuntimeServices.GetProperty(NonbatsmanHeadClone, "renderer");
-        var material18 = UnityRuntimeServices.GetProperty(material17, "material");
-        RuntimeServices.SetProperty(material18, "mainTexture", tex9);
+        var headCloneTexture = new Texture2D(256, 256, TextureFormat.ARGB32, false);
+        var headCloneRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHeadClone, "renderer");
+        var headCloneMaterial = UnityRuntimeServices.GetProperty(headCloneRenderer, "material");
+        RuntimeServices.SetProperty(headCloneMaterial, "mainTexture", headCloneTexture);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]
         {
-            new UnityRuntimeServices.MemberValueTypeChange(material17, "material", material18),
-            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHeadClone, "renderer", material17)
+            new UnityRuntimeServices.MemberValueTypeChange(headCloneRenderer, "material", headCloneMaterial),
+            new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHeadClone, "renderer", headCloneRenderer)
         });
         // This last WWW serves both head textures, so changing its URL changes both parts
         // together.
