@@ -13,13 +13,13 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         // holds a Texture2D that LoadImageIntoTexture can fill. The third argument, false, means
         // no mipmaps. The 512x512 size is only a starting value, because loading the image
         // replaces the texture's size and contents.
-        UnityEngine.Texture2D tempBatTexture1 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D batsmanTexture = new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false);
         // In Unity, reading renderer.material gives this object its own material instance.
         // Changing mainTexture here therefore changes only the batsman body and not other objects
         // that share the material.
         object batsmanRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsman, "renderer");
         object batsmanMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(batsmanMaterial, "mainTexture", tempBatTexture1);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(batsmanMaterial, "mainTexture", batsmanTexture);
         // The late-bound property chain renderer.material.mainTexture is written back step by
         // step, from the material into the renderer and from the renderer into the batsman. This
         // keeps the assignment above from being lost on an intermediate copy.
@@ -29,22 +29,22 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         // afterwards.
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         // The target texture is read back from the material rather than taken from
-        // tempBatTexture1. This fills whatever texture the material holds at this moment.
+        // batsmanTexture. This fills whatever texture the material holds at this moment.
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsman, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // Test pads use one fixed white image for every team. The one-day pads below depend on
         // team1 instead.
         url = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Pads/TEST/Pads_White.png");
         // Both kneepads start with 103x256 placeholders. As with the other parts, the image that
         // is loaded sets the final size.
-        UnityEngine.Texture2D tempBatTexture2 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D kneepadLTexture = new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false);
         object kneepadLRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanKneepadL, "renderer");
         object kneepadLMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(kneepadLRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadLMaterial, "mainTexture", tempBatTexture2);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadLMaterial, "mainTexture", kneepadLTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(kneepadLRenderer, "material", kneepadLMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanKneepadL, "renderer", kneepadLRenderer)});
-        UnityEngine.Texture2D tempBatTexture3 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D kneepadRTexture = new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false);
         object kneepadRRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanKneepadR, "renderer");
         object kneepadRMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(kneepadRRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadRMaterial, "mainTexture", tempBatTexture3);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadRMaterial, "mainTexture", kneepadRTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(kneepadRRenderer, "material", kneepadRMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanKneepadR, "renderer", kneepadRRenderer)});
         // One request serves both pads. Both textures receive the same file, so the left and right
         // pads always match.
@@ -54,30 +54,30 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         // This path uses the "Helmet" prefix plus team2, the same as the helmet block below. The
         // cap and the helmet therefore load the same file.
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Headgear/TEST/Helmet"), team2), ".png");
-        UnityEngine.Texture2D tempBatTexture4 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D capTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object capRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanCap, "renderer");
         object capMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(capRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(capMaterial, "mainTexture", tempBatTexture4);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(capMaterial, "mainTexture", capTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(capRenderer, "material", capMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanCap, "renderer", capRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanCap, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // For example, team2 "Red" gives ".../Materials/Headgear/TEST/HelmetRed.png". There is no
         // separator between "Helmet" and the team name.
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Headgear/TEST/Helmet"), team2), ".png");
-        UnityEngine.Texture2D tempBatTexture5 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D helmetTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object helmetRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanHelmet, "renderer");
         object helmetMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(helmetRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(helmetMaterial, "mainTexture", tempBatTexture5);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(helmetMaterial, "mainTexture", helmetTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(helmetRenderer, "material", helmetMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanHelmet, "renderer", helmetRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanHelmet, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // The wide-brim hat file follows the same rule with a "Widebrim" prefix, for example
         // ".../Headgear/TEST/WidebrimRed.png".
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Headgear/TEST/Widebrim"), team2), ".png");
-        UnityEngine.Texture2D tempBatTexture6 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D widebrimTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object widebrimRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanWidebrim, "renderer");
         object widebrimMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(widebrimRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(widebrimMaterial, "mainTexture", tempBatTexture6);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(widebrimMaterial, "mainTexture", widebrimTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(widebrimRenderer, "material", widebrimMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanWidebrim, "renderer", widebrimRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanWidebrim, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
@@ -87,10 +87,10 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Bats/"), batListArr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(batNum)]);
         // The bat placeholder is 520x600 because the bat image is not square like most of the
         // other parts.
-        UnityEngine.Texture2D tempBatTexture7 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(520, 600, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D batTexture = new UnityEngine.Texture2D(520, 600, UnityEngine.TextureFormat.ARGB32, false);
         object batRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanBat, "renderer");
         object batMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(batRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(batMaterial, "mainTexture", tempBatTexture7);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(batMaterial, "mainTexture", batTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batRenderer, "material", batMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanBat, "renderer", batRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanBat, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
@@ -98,10 +98,10 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         // within the bounds of gloveListArr, and each entry supplies the full file name including
         // its extension.
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Gloves/"), gloveListArr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gloveNum)]);
-        UnityEngine.Texture2D tempBatTexture8 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D glovesTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object glovesRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanGloves, "renderer");
         object glovesMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(glovesRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(glovesMaterial, "mainTexture", tempBatTexture8);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(glovesMaterial, "mainTexture", glovesTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(glovesRenderer, "material", glovesMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanGloves, "renderer", glovesRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanGloves, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
@@ -115,27 +115,27 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     {
         // For example, team1 "Blue" gives ".../Materials/Kits/ODI/Blue_ODI_1b.png".
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team1), "_ODI_1b.png");
-        UnityEngine.Texture2D tempBatTexture9 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D batsmanTexture = new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false);
         object batsmanRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsman, "renderer");
         object batsmanMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanRenderer, "material");
         // The placeholder must be attached before the load below, because that load reads the
         // texture back from the material.
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(batsmanMaterial, "mainTexture", tempBatTexture9);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(batsmanMaterial, "mainTexture", batsmanTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanRenderer, "material", batsmanMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsman, "renderer", batsmanRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsman, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // One-day pads take their colour from team1. For example, team1 "Blue" gives
         // ".../Materials/Pads/ODI/Pads_Blue.png".
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Pads/ODI/Pads_"), team1), ".png");
-        UnityEngine.Texture2D tempBatTexture10 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D kneepadLTexture = new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false);
         object kneepadLRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanKneepadL, "renderer");
         object kneepadLMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(kneepadLRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadLMaterial, "mainTexture", tempBatTexture10);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadLMaterial, "mainTexture", kneepadLTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(kneepadLRenderer, "material", kneepadLMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanKneepadL, "renderer", kneepadLRenderer)});
-        UnityEngine.Texture2D tempBatTexture11 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D kneepadRTexture = new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false);
         object kneepadRRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanKneepadR, "renderer");
         object kneepadRMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(kneepadRRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadRMaterial, "mainTexture", tempBatTexture11);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(kneepadRMaterial, "mainTexture", kneepadRTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(kneepadRRenderer, "material", kneepadRMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanKneepadR, "renderer", kneepadRRenderer)});
         // As with the Test pads, a single request fills both kneepads with the same image.
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
@@ -144,46 +144,46 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         // This path uses the same Helmet prefix and team1 as the next block, so the cap and the
         // helmet show the same image.
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team1), ".png");
-        UnityEngine.Texture2D tempBatTexture12 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D capTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object capRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanCap, "renderer");
         object capMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(capRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(capMaterial, "mainTexture", tempBatTexture12);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(capMaterial, "mainTexture", capTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(capRenderer, "material", capMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanCap, "renderer", capRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanCap, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team1), ".png");
-        UnityEngine.Texture2D tempBatTexture13 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D helmetTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object helmetRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanHelmet, "renderer");
         object helmetMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(helmetRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(helmetMaterial, "mainTexture", tempBatTexture13);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(helmetMaterial, "mainTexture", helmetTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(helmetRenderer, "material", helmetMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanHelmet, "renderer", helmetRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanHelmet, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Widebrim"), team1), ".png");
-        UnityEngine.Texture2D tempBatTexture14 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D widebrimTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object widebrimRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanWidebrim, "renderer");
         object widebrimMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(widebrimRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(widebrimMaterial, "mainTexture", tempBatTexture14);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(widebrimMaterial, "mainTexture", widebrimTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(widebrimRenderer, "material", widebrimMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanWidebrim, "renderer", widebrimRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanWidebrim, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // Bats and gloves share their folders and lists between the two formats. Only the body,
         // pads and headgear depend on the format.
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Bats/"), batListArr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(batNum)]);
-        UnityEngine.Texture2D tempBatTexture15 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(520, 600, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D batTexture = new UnityEngine.Texture2D(520, 600, UnityEngine.TextureFormat.ARGB32, false);
         object batRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanBat, "renderer");
         object batMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(batRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(batMaterial, "mainTexture", tempBatTexture15);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(batMaterial, "mainTexture", batTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batRenderer, "material", batMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanBat, "renderer", batRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanBat, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // The same index rules as the Test gloves apply here: gloveNum must be a boxed Int32
         // within the bounds of gloveListArr.
         url = Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("file:///", UnityEngine.Application.dataPath), "/Materials/Gloves/"), gloveListArr[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gloveNum)]);
-        UnityEngine.Texture2D tempBatTexture16 = ((UnityEngine.Texture2D) (new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false)));
+        UnityEngine.Texture2D glovesTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object glovesRenderer = UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanGloves, "renderer");
         object glovesMaterial = UnityScript.Lang.UnityRuntimeServices.GetProperty(glovesRenderer, "material");
-        Boo.Lang.Runtime.RuntimeServices.SetProperty(glovesMaterial, "mainTexture", tempBatTexture16);
+        Boo.Lang.Runtime.RuntimeServices.SetProperty(glovesMaterial, "mainTexture", glovesTexture);
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(glovesRenderer, "material", glovesMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(batsmanGloves, "renderer", glovesRenderer)});
         www = new UnityEngine.WWW(((string) (Boo.Lang.Runtime.RuntimeServices.Coerce(url, typeof(string)))));
         UnityScript.Lang.UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(UnityScript.Lang.UnityRuntimeServices.GetProperty(batsmanGloves, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));

@@ -44,23 +44,23 @@ public partial class ReadPlayers : MonoBehaviour
 		}
 		// The texture is attached to the material before loading, so the image is written into the
 		// material's own texture; the file's size replaces the 512x512 here.
-		Texture2D tempTexture = new Texture2D (512, 512, TextureFormat.ARGB32, false);
-		((dynamic)Nonbatsman).renderer.material.mainTexture = tempTexture;
+		Texture2D bodyTexture = new Texture2D (512, 512, TextureFormat.ARGB32, false);
+		((dynamic)Nonbatsman).renderer.material.mainTexture = bodyTexture;
 		www = new WWW((string)url);
 		((WWW)www).LoadImageIntoTexture(((dynamic)Nonbatsman).renderer.material.mainTexture);
 
 		
 		url = "file:///" + Application.dataPath + "/Materials/Headgear/TEST/Helmet" + team1 + ".png";
-		var NonbatsmanCapTextureT = new Texture2D (256, 256, TextureFormat.ARGB32, false);
-		((dynamic)NonbatsmanCap).renderer.material.mainTexture = NonbatsmanCapTextureT;
+		var capTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
+		((dynamic)NonbatsmanCap).renderer.material.mainTexture = capTexture;
 		www = new WWW((string)url);
 		((WWW)www).LoadImageIntoTexture(((dynamic)NonbatsmanCap).renderer.material.mainTexture);
 		
 		// The helmet image is loaded a second time for the separate helmet object; the cap and
 		// baggy green also use the same helmet file.
 		url = "file:///" + Application.dataPath + "/Materials/Headgear/TEST/Helmet" + team1 + ".png";
-		var tempTexture3 = new Texture2D (256, 256, TextureFormat.ARGB32, false);
-		((dynamic)NonbatsmanHelmet).renderer.material.mainTexture = tempTexture3;
+		var helmetTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
+		((dynamic)NonbatsmanHelmet).renderer.material.mainTexture = helmetTexture;
 		www = new WWW((string)url);
 		((WWW)www).LoadImageIntoTexture(((dynamic)NonbatsmanHelmet).renderer.material.mainTexture);
 		
@@ -72,12 +72,12 @@ public partial class ReadPlayers : MonoBehaviour
 		{
 		url = "file:///" + Application.dataPath + "/Materials/Pads/TEST/Pads_White.png";
 
-		Texture2D tempTexture5 = new Texture2D (103, 256, TextureFormat.ARGB32, false);
-		((dynamic)NonbatsmanKneepadL).renderer.material.mainTexture = tempTexture5;
+		Texture2D padLTexture = new Texture2D (103, 256, TextureFormat.ARGB32, false);
+		((dynamic)NonbatsmanKneepadL).renderer.material.mainTexture = padLTexture;
 		
 		
-		Texture2D tempTexture6 = new Texture2D (103, 256, TextureFormat.ARGB32, false);
-		((dynamic)NonbatsmanKneepadR).renderer.material.mainTexture = tempTexture6;
+		Texture2D padRTexture = new Texture2D (103, 256, TextureFormat.ARGB32, false);
+		((dynamic)NonbatsmanKneepadR).renderer.material.mainTexture = padRTexture;
 		
 		www = new WWW((string)url);
 		((WWW)www).LoadImageIntoTexture(((dynamic)NonbatsmanKneepadL).renderer.material.mainTexture);
@@ -85,18 +85,18 @@ public partial class ReadPlayers : MonoBehaviour
 		}
 		
 		url = "file:///" + Application.dataPath + "/Materials/Headgear/TEST/Widebrim" + team1 + ".png";
-		var tempTexture7 = new Texture2D (256, 256, TextureFormat.ARGB32, false);
+		var widebrimTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
 		
-		((dynamic)NonbatsmanWidebrim).renderer.material.mainTexture = tempTexture7;
+		((dynamic)NonbatsmanWidebrim).renderer.material.mainTexture = widebrimTexture;
 		
 		www = new WWW((string)url);
 		((WWW)www).LoadImageIntoTexture(((dynamic)NonbatsmanWidebrim).renderer.material.mainTexture);
 		
 		url = "file:///" + Application.dataPath + "/Materials/Headgear/TEST/Helmet" + team1 + ".png";
-		var tempTexture8 = new Texture2D (256, 256, TextureFormat.ARGB32, false);
+		var baggyGreenTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
 		
 		
-		((dynamic)NonbatsmanBaggyGreen).renderer.material.mainTexture = tempTexture8;
+		((dynamic)NonbatsmanBaggyGreen).renderer.material.mainTexture = baggyGreenTexture;
 		
 
 		www = new WWW((string)url);
@@ -108,12 +108,12 @@ public partial class ReadPlayers : MonoBehaviour
 		// The head and its clone take the fielder's "_1a" kit image even when the player is the
 		// keeper.
 		url = "file:///" + Application.dataPath + "/Materials/Kits/TEST/"   + team1 + "_TEST_1a.png";
-		var NonbatsmanHeadTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
-		((dynamic)NonbatsmanHead).renderer.material.mainTexture = NonbatsmanHeadTexture;
+		var headTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
+		((dynamic)NonbatsmanHead).renderer.material.mainTexture = headTexture;
 		
 		
-		var NonbatsmanHeadCloneTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
-		((dynamic)NonbatsmanHeadClone).renderer.material.mainTexture = NonbatsmanHeadCloneTexture;
+		var headCloneTexture = new Texture2D (256, 256, TextureFormat.ARGB32, false);
+		((dynamic)NonbatsmanHeadClone).renderer.material.mainTexture = headCloneTexture;
 		
 		www = new WWW((string)url);
 		((WWW)www).LoadImageIntoTexture(((dynamic)NonbatsmanHead).renderer.material.mainTexture);

@@ -44,33 +44,33 @@ url = ((("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materia
 }
 // The 512x512 size is only the starting size. LoadImageIntoTexture resizes the texture to the
 // image it loads.
-Texture2D jpgTexture126 = new Texture2D(512,512,TextureFormat.ARGB32,false);
-object tempVarRendJpg126 = UnityRuntimeServices.GetProperty(Nonbatsman, "renderer");
-object tempVarMatJpg126 = UnityRuntimeServices.GetProperty(tempVarRendJpg126, "material");
-RuntimeServices.SetProperty(tempVarMatJpg126, "mainTexture", (object)jpgTexture126);
+Texture2D bodyTexture = new Texture2D(512,512,TextureFormat.ARGB32,false);
+object bodyRenderer = UnityRuntimeServices.GetProperty(Nonbatsman, "renderer");
+object bodyMaterial = UnityRuntimeServices.GetProperty(bodyRenderer, "material");
+RuntimeServices.SetProperty(bodyMaterial, "mainTexture", bodyTexture);
 // Renderer and material are fetched through dynamic calls. This propagation writes the changed
 // material back through the chain, so the new mainTexture stays on the live object.
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg126, "material", tempVarMatJpg126),new UnityRuntimeServices.MemberValueTypeChange(Nonbatsman, "renderer", tempVarRendJpg126)
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(bodyRenderer, "material", bodyMaterial),new UnityRuntimeServices.MemberValueTypeChange(Nonbatsman, "renderer", bodyRenderer)
 });
 www = new WWW((string)RuntimeServices.Coerce(url,typeof(string)));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(Nonbatsman, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
 // The cap uses the Helmet image, not a separate cap file. Cap, helmet and NonbatsmanBaggyGreen all
 // share this one path.
 url = ((("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materials/Headgear/TEST/Helmet")) + team2) + ".png");
-Texture2D jpgTexture127 = new Texture2D(256,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg127 = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-object tempVarMatJpg127 = UnityRuntimeServices.GetProperty(tempVarRendJpg127, "material");
-RuntimeServices.SetProperty(tempVarMatJpg127, "mainTexture", (object)jpgTexture127);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg127, "material", tempVarMatJpg127),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", tempVarRendJpg127)
+Texture2D capTexture = new Texture2D(256,256,TextureFormat.ARGB32,false);
+object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
+object capMaterial = UnityRuntimeServices.GetProperty(capRenderer, "material");
+RuntimeServices.SetProperty(capMaterial, "mainTexture", capTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(capRenderer, "material", capMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer)
 });
 www = new WWW((string)RuntimeServices.Coerce(url,typeof(string)));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
 url = ((("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materials/Headgear/TEST/Helmet")) + team2) + ".png");
-Texture2D jpgTexture128 = new Texture2D(256,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg128 = UnityRuntimeServices.GetProperty(NonbatsmanHelmet, "renderer");
-object tempVarMatJpg128 = UnityRuntimeServices.GetProperty(tempVarRendJpg128, "material");
-RuntimeServices.SetProperty(tempVarMatJpg128, "mainTexture", (object)jpgTexture128);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg128, "material", tempVarMatJpg128),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHelmet, "renderer", tempVarRendJpg128)
+Texture2D helmetTexture = new Texture2D(256,256,TextureFormat.ARGB32,false);
+object helmetRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHelmet, "renderer");
+object helmetMaterial = UnityRuntimeServices.GetProperty(helmetRenderer, "material");
+RuntimeServices.SetProperty(helmetMaterial, "mainTexture", helmetTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(helmetRenderer, "material", helmetMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHelmet, "renderer", helmetRenderer)
 });
 www = new WWW((string)RuntimeServices.Coerce(url,typeof(string)));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanHelmet, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
@@ -80,55 +80,55 @@ if (RuntimeServices.EqualityOperator(tempvalw, "Keeper")) {
 url = ("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materials/Pads/TEST/Pads_White.png"));
 // Both pads start at 103x256, and both are filled from one WWW request. That works because the
 // left and right pads use the same image.
-Texture2D jpgTexture129 = new Texture2D(103,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg129 = UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer");
-object tempVarMatJpg129 = UnityRuntimeServices.GetProperty(tempVarRendJpg129, "material");
-RuntimeServices.SetProperty(tempVarMatJpg129, "mainTexture", (object)jpgTexture129);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg129, "material", tempVarMatJpg129),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadL, "renderer", tempVarRendJpg129)
+Texture2D padLTexture = new Texture2D(103,256,TextureFormat.ARGB32,false);
+object padLRenderer = UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer");
+object padLMaterial = UnityRuntimeServices.GetProperty(padLRenderer, "material");
+RuntimeServices.SetProperty(padLMaterial, "mainTexture", padLTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(padLRenderer, "material", padLMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadL, "renderer", padLRenderer)
 });
-Texture2D jpgTexture130 = new Texture2D(103,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg130 = UnityRuntimeServices.GetProperty(NonbatsmanKneepadR, "renderer");
-object tempVarMatJpg130 = UnityRuntimeServices.GetProperty(tempVarRendJpg130, "material");
-RuntimeServices.SetProperty(tempVarMatJpg130, "mainTexture", (object)jpgTexture130);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg130, "material", tempVarMatJpg130),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadR, "renderer", tempVarRendJpg130)
+Texture2D padRTexture = new Texture2D(103,256,TextureFormat.ARGB32,false);
+object padRRenderer = UnityRuntimeServices.GetProperty(NonbatsmanKneepadR, "renderer");
+object padRMaterial = UnityRuntimeServices.GetProperty(padRRenderer, "material");
+RuntimeServices.SetProperty(padRMaterial, "mainTexture", padRTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(padRRenderer, "material", padRMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanKneepadR, "renderer", padRRenderer)
 });
 www = new WWW((string)RuntimeServices.Coerce(url,typeof(string)));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanKneepadR, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
 }
 url = ((("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materials/Headgear/TEST/Widebrim")) + team2) + ".png");
-Texture2D jpgTexture131 = new Texture2D(256,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg131 = UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer");
-object tempVarMatJpg131 = UnityRuntimeServices.GetProperty(tempVarRendJpg131, "material");
-RuntimeServices.SetProperty(tempVarMatJpg131, "mainTexture", (object)jpgTexture131);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg131, "material", tempVarMatJpg131),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanWidebrim, "renderer", tempVarRendJpg131)
+Texture2D widebrimTexture = new Texture2D(256,256,TextureFormat.ARGB32,false);
+object widebrimRenderer = UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer");
+object widebrimMaterial = UnityRuntimeServices.GetProperty(widebrimRenderer, "material");
+RuntimeServices.SetProperty(widebrimMaterial, "mainTexture", widebrimTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(widebrimRenderer, "material", widebrimMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanWidebrim, "renderer", widebrimRenderer)
 });
 www = new WWW((string)RuntimeServices.Coerce(url,typeof(string)));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
 // The url is rebuilt here because the Widebrim path replaced the earlier Helmet path.
 url = ((("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materials/Headgear/TEST/Helmet")) + team2) + ".png");
-Texture2D jpgTexture132 = new Texture2D(256,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg132 = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
-object tempVarMatJpg132 = UnityRuntimeServices.GetProperty(tempVarRendJpg132, "material");
-RuntimeServices.SetProperty(tempVarMatJpg132, "mainTexture", (object)jpgTexture132);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg132, "material", tempVarMatJpg132),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanBaggyGreen, "renderer", tempVarRendJpg132)
+Texture2D baggyGreenTexture = new Texture2D(256,256,TextureFormat.ARGB32,false);
+object baggyGreenRenderer = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
+object baggyGreenMaterial = UnityRuntimeServices.GetProperty(baggyGreenRenderer, "material");
+RuntimeServices.SetProperty(baggyGreenMaterial, "mainTexture", baggyGreenTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(baggyGreenRenderer, "material", baggyGreenMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanBaggyGreen, "renderer", baggyGreenRenderer)
 });
 www = new WWW((string)RuntimeServices.Coerce(url,typeof(string)));
 UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{ UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer"), "material"), "mainTexture") }, typeof(MonoBehaviour));
 // Head and head clone load the main test shirt image "_1a" for every role and vest setting. This
 // does not depend on the body texture chosen above.
 url = ((("file:///" + RuntimeServices.op_Addition(Application.dataPath,"/Materials/Kits/TEST/")) + team2) + "_TEST_1a.png");
-Texture2D jpgTexture133 = new Texture2D(256,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg133 = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
-object tempVarMatJpg133 = UnityRuntimeServices.GetProperty(tempVarRendJpg133, "material");
-RuntimeServices.SetProperty(tempVarMatJpg133, "mainTexture", (object)jpgTexture133);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg133, "material", tempVarMatJpg133),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHead, "renderer", tempVarRendJpg133)
+Texture2D headTexture = new Texture2D(256,256,TextureFormat.ARGB32,false);
+object headRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
+object headMaterial = UnityRuntimeServices.GetProperty(headRenderer, "material");
+RuntimeServices.SetProperty(headMaterial, "mainTexture", headTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(headRenderer, "material", headMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHead, "renderer", headRenderer)
 });
-Texture2D jpgTexture134 = new Texture2D(256,256,TextureFormat.ARGB32,false);
-object tempVarRendJpg134 = UnityRuntimeServices.GetProperty(NonbatsmanHeadClone, "renderer");
-object tempVarMatJpg134 = UnityRuntimeServices.GetProperty(tempVarRendJpg134, "material");
-RuntimeServices.SetProperty(tempVarMatJpg134, "mainTexture", (object)jpgTexture134);
-UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(tempVarRendJpg134, "material", tempVarMatJpg134),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHeadClone, "renderer", tempVarRendJpg134)
+Texture2D headCloneTexture = new Texture2D(256,256,TextureFormat.ARGB32,false);
+object headCloneRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHeadClone, "renderer");
+object headCloneMaterial = UnityRuntimeServices.GetProperty(headCloneRenderer, "material");
+RuntimeServices.SetProperty(headCloneMaterial, "mainTexture", headCloneTexture);
+UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{ new UnityRuntimeServices.MemberValueTypeChange(headCloneRenderer, "material", headCloneMaterial),new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHeadClone, "renderer", headCloneRenderer)
 });
 // One request fills both head textures. Their renderers must already exist, or the property lookup
 // fails at run time.
