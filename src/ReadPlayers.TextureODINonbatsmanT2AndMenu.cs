@@ -16,13 +16,11 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         var isKeeper = RuntimeServices.EqualityOperator(tempvalw, "Keeper");
         if (isKeeper)
         {
-            object keeperKitUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team2), "_ODI_1b.png");
-            url = keeperKitUrl;
+            url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team2), "_ODI_1b.png");
         }
         else
         {
-            object kitUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team2), "_ODI_1a.png");
-            url = kitUrl;
+            url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team2), "_ODI_1a.png");
         }
         // The 512x512 size only holds until the load. LoadImageIntoTexture resizes the texture to
         // the image it decodes.
@@ -40,8 +38,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         // material at this moment is what gets filled.
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(Nonbatsman, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // The cap takes its image from the Helmet file, not from a file of its own.
-        object capUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team2), ".png");
-        url = capUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team2), ".png");
         UnityEngine.Texture2D capTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
         object capMaterial = UnityRuntimeServices.GetProperty(capRenderer, "material");
@@ -49,8 +46,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[]{new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(capRenderer, "material", capMaterial), new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer)});
         www = new UnityEngine.WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
-        object helmetUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team2), ".png");
-        url = helmetUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team2), ".png");
         UnityEngine.Texture2D helmetTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object helmetRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHelmet, "renderer");
         object helmetMaterial = UnityRuntimeServices.GetProperty(helmetRenderer, "material");
@@ -65,8 +61,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         {
             // Both pads read one file. For example, a team2 of "X" gives
             // .../Materials/Pads/ODI/Pads_X.png.
-            object padsUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Pads/ODI/Pads_"), team2), ".png");
-            url = padsUrl;
+            url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Pads/ODI/Pads_"), team2), ".png");
             // 103x256 is a starting size only. The loaded image sets the final size.
             UnityEngine.Texture2D padLTexture = new UnityEngine.Texture2D(103, 256, UnityEngine.TextureFormat.ARGB32, false);
             object padLRenderer = UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer");
@@ -84,8 +79,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
             UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanKneepadL, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
             UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanKneepadR, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         }
-        object widebrimUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Widebrim"), team2), ".png");
-        url = widebrimUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Widebrim"), team2), ".png");
         UnityEngine.Texture2D widebrimTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object widebrimRenderer = UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer");
         object widebrimMaterial = UnityRuntimeServices.GetProperty(widebrimRenderer, "material");
@@ -94,8 +88,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         www = new UnityEngine.WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // BaggyGreen reads the same Helmet file as the cap and the helmet above.
-        object baggyGreenUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team2), ".png");
-        url = baggyGreenUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/ODI/Helmet"), team2), ".png");
         UnityEngine.Texture2D baggyGreenTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object baggyGreenRenderer = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
         object baggyGreenMaterial = UnityRuntimeServices.GetProperty(baggyGreenRenderer, "material");
@@ -105,8 +98,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // The head always uses the "_1a" kit image, even when the keeper branch chose "_1b" for
         // the body.
-        object headUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team2), "_ODI_1a.png");
-        url = headUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/ODI/"), team2), "_ODI_1a.png");
         UnityEngine.Texture2D headTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object headRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
         object headMaterial = UnityRuntimeServices.GetProperty(headRenderer, "material");
@@ -132,8 +124,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void LoadLogo_Left()
     {
-        object logoUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/TeamLogos/Logo"), teamListArr[team1Index]), ".png");
-        url = logoUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/TeamLogos/Logo"), teamListArr[team1Index]), ".png");
         // The 256x256 size is replaced by the decoded image's size.
         UnityEngine.Texture2D logoTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object logoRenderer = UnityRuntimeServices.GetProperty(logoL, "renderer");
@@ -153,8 +144,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     {
         // team2Index must be a valid index into teamListArr. The entry is used in the file name
         // without any change.
-        object logoUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/TeamLogos/Logo"), teamListArr[team2Index]), ".png");
-        url = logoUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/TeamLogos/Logo"), teamListArr[team2Index]), ".png");
         UnityEngine.Texture2D logoTexture = new UnityEngine.Texture2D(256, 256, UnityEngine.TextureFormat.ARGB32, false);
         object logoRenderer = UnityRuntimeServices.GetProperty(logoR, "renderer");
         object logoMaterial = UnityRuntimeServices.GetProperty(logoRenderer, "material");
@@ -166,12 +156,12 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     }
     
     /// <summary>
-    /// Runs as a coroutine. The work is done by the enumerator that the nested class c builds for
-    /// this instance.
+    /// Runs as a coroutine. The work is done by the enumerator that the nested class
+    /// LeftMenuTextures builds for this instance.
     /// </summary>
     public virtual System.Collections.IEnumerator LoadTexturesTEST_Left()
     {
-        return new ReadPlayers.c(this).GetEnumerator();
+        return new ReadPlayers.LeftMenuTextures(this).GetEnumerator();
     }
     
     /// <summary>
@@ -181,8 +171,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     public virtual void LoadTexturesTEST_Right()
     {
         // For example, an entry "X" gives .../Materials/Kits/TEST/X_TEST_1a.png.
-        object kitUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/TEST/"), teamListArr[team2Index]), "_TEST_1a.png");
-        url = kitUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/TEST/"), teamListArr[team2Index]), "_TEST_1a.png");
         UnityEngine.Texture2D bodyTexture = new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false);
         object bodyRenderer = UnityRuntimeServices.GetProperty(menuplayerR, "renderer");
         object bodyMaterial = UnityRuntimeServices.GetProperty(bodyRenderer, "material");
@@ -193,8 +182,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         www = new UnityEngine.WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(menuplayerR, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // The head reads the same kit file as the body.
-        object headUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/TEST/"), teamListArr[team2Index]), "_TEST_1a.png");
-        url = headUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Kits/TEST/"), teamListArr[team2Index]), "_TEST_1a.png");
         // The 512x512 size is replaced by the size of the loaded image.
         UnityEngine.Texture2D headTexture = new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false);
         object headRenderer = UnityRuntimeServices.GetProperty(menuplayerRhead, "renderer");
@@ -205,8 +193,7 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
         www = new UnityEngine.WWW((string)RuntimeServices.Coerce(url, typeof(string)));
         UnityRuntimeServices.Invoke(www, "LoadImageIntoTexture", new object[]{UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(menuplayerRhead, "renderer"), "material"), "mainTexture")}, typeof(UnityEngine.MonoBehaviour));
         // The cap reads the TEST Helmet file for the team, for example Headgear/TEST/HelmetX.png.
-        object capUrl = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/TEST/Helmet"), teamListArr[team2Index]), ".png");
-        url = capUrl;
+        url = RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.InvokeBinaryOperator("op_Addition", RuntimeServices.op_Addition(RuntimeServices.op_Addition("file:///", global::UnityEngine.Application.dataPath), "/Materials/Headgear/TEST/Helmet"), teamListArr[team2Index]), ".png");
         UnityEngine.Texture2D capTexture = new UnityEngine.Texture2D(512, 512, UnityEngine.TextureFormat.ARGB32, false);
         object capRenderer = UnityRuntimeServices.GetProperty(menuplayerRcap, "renderer");
         object capMaterial = UnityRuntimeServices.GetProperty(capRenderer, "material");
@@ -218,12 +205,12 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     }
     
     /// <summary>
-    /// Runs as a coroutine. The work is done by the enumerator that the nested class e builds for
-    /// this instance.
+    /// Runs as a coroutine. The work is done by the enumerator that the nested class
+    /// LeftMenuTexturesODI builds for this instance.
     /// </summary>
     public virtual System.Collections.IEnumerator LoadTexturesODI_Left()
     {
-        return new ReadPlayers.e(this).GetEnumerator();
+        return new ReadPlayers.LeftMenuTexturesODI(this).GetEnumerator();
     }
 
     /// <summary>
@@ -231,16 +218,16 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     /// kit file and menuplayerLcap from the helmet file of the team at team1Index, as
     /// LoadTexturesTEST_Right does for team2Index, yielding each request before loading it.
     /// </summary>
-    public class c : System.Collections.IEnumerable
+    public class LeftMenuTextures : System.Collections.IEnumerable
     {
         private readonly ReadPlayers self;
         private readonly string kind;
 
-        public c(ReadPlayers self) : this(self, "TEST")
+        public LeftMenuTextures(ReadPlayers self) : this(self, "TEST")
         {
         }
 
-        protected c(ReadPlayers self, string kind)
+        protected LeftMenuTextures(ReadPlayers self, string kind)
         {
             this.self = self;
             this.kind = kind;
@@ -263,11 +250,12 @@ public partial class ReadPlayers : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// The coroutine of LoadTexturesODI_Left: the same as c, from the ODI kit and helmet files.
+    /// The coroutine of LoadTexturesODI_Left: the same as LeftMenuTextures, from the ODI kit and
+    /// helmet files.
     /// </summary>
-    public class e : c
+    public class LeftMenuTexturesODI : LeftMenuTextures
     {
-        public e(ReadPlayers self) : base(self, "ODI")
+        public LeftMenuTexturesODI(ReadPlayers self) : base(self, "ODI")
         {
         }
     }
