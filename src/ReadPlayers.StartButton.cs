@@ -12,20 +12,20 @@ public virtual void LoadTexturesODI_Right(){
 	url=(("file:///"+Application.dataPath+"/Materials/Kits/ODI/")+teamListArr[team2Index])+"_ODI_1a.png"; 
 	// A blank 512x512 texture goes on the material first, so LoadImageIntoTexture fills the
 	// texture the renderer already shows.
-	var txODIBow = new Texture2D (512,512,TextureFormat.ARGB32, false); 
-	((GameObject)menuplayerR).renderer.material.mainTexture = txODIBow; 
+	var bodyTexture = new Texture2D (512,512,TextureFormat.ARGB32, false); 
+	((GameObject)menuplayerR).renderer.material.mainTexture = bodyTexture; 
 	www = new WWW((string)url); 
 	((WWW)www).LoadImageIntoTexture((Texture2D)((GameObject)menuplayerR).renderer.material.mainTexture); 
 
 	url=(("file:///"+Application.dataPath+"/Materials/Kits/ODI/")+teamListArr[team2Index])+"_ODI_1a.png"; 
-	var txODIBow1 = new Texture2D (512,512,TextureFormat.ARGB32, false); 
-	((GameObject)menuplayerRhead).renderer.material.mainTexture = txODIBow1; 
+	var headTexture = new Texture2D (512,512,TextureFormat.ARGB32, false); 
+	((GameObject)menuplayerRhead).renderer.material.mainTexture = headTexture; 
 	www = new WWW((string)url); 
 	((WWW)www).LoadImageIntoTexture((Texture2D)((GameObject)menuplayerRhead).renderer.material.mainTexture); 
 
 	url=(("file:///"+Application.dataPath+"/Materials/Headgear/ODI/Helmet")+teamListArr[team2Index])+".png"; 
-	var txCapBow = new Texture2D (512,512,TextureFormat.ARGB32, false); 
-	((GameObject)menuplayerRcap).renderer.material.mainTexture = txCapBow; 
+	var capTexture = new Texture2D (512,512,TextureFormat.ARGB32, false); 
+	((GameObject)menuplayerRcap).renderer.material.mainTexture = capTexture; 
 	www = new WWW((string)url); 
 	((WWW)www).LoadImageIntoTexture((Texture2D)((GameObject)menuplayerRcap).renderer.material.mainTexture); 
 
@@ -51,8 +51,8 @@ public virtual void OnGUI(){
  // The button is centred horizontally and sits 150 pixels below the screen centre.
  if (GUI.Button (new Rect((int)sw/2-25,(int)sh/2+150,50,20), "Start")){
 
-  	var go = GameObject.Find("LogoBackground");
-  	Destroy(go);
+  	var logoBackground = GameObject.Find("LogoBackground");
+  	Destroy(logoBackground);
   
 	// Both teams are fixed here. battingTeam is set before the players load.
 	team1="INDT"; team2="AUST";
@@ -74,10 +74,10 @@ public virtual void OnGUI(){
 
 
 	// Disabling this component stops OnGUI, so the Start button can fire only once.
-	var gameC = (Behaviour)GetComponent("ReadPlayers");
-	gameC.enabled = false;	
-	var ftc = (Behaviour)GetComponentInChildren(typeof(ToggleFreeCam));
-	ftc.enabled = true;
+	var readPlayers = (Behaviour)GetComponent("ReadPlayers");
+	readPlayers.enabled = false;	
+	var freeCamToggle = (Behaviour)GetComponentInChildren(typeof(ToggleFreeCam));
+	freeCamToggle.enabled = true;
 	((Behaviour)ballCollScript).enabled = true;
 	((WorldSettings)worldScript).showPowerbar_Bowl=true;
 
@@ -89,19 +89,15 @@ public virtual void OnGUI(){
 		Destroy((Object)plyr);
 	}		
 
-	GameObject go2 = null;
-	go2 =GameObject.Find("Keeper");
-	GameObject go3 = null;
-	go3 =GameObject.Find("Batsman_NonStrike");
-	GameObject go4 = null;
-	go4 =GameObject.Find("Umpire1");
-	GameObject go5 = null;
-	go5 =GameObject.Find("Umpire2");
+	GameObject keeper = GameObject.Find("Keeper");
+	GameObject nonStriker = GameObject.Find("Batsman_NonStrike");
+	GameObject umpire1 = GameObject.Find("Umpire1");
+	GameObject umpire2 = GameObject.Find("Umpire2");
 
-	Destroy(go2);
-	Destroy(go3);
-	Destroy(go4);
-	Destroy(go5);
+	Destroy(keeper);
+	Destroy(nonStriker);
+	Destroy(umpire1);
+	Destroy(umpire2);
 
 	((WorldSettings)worldScript).gameStarted=true;
 
