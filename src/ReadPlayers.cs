@@ -152,90 +152,90 @@ public partial class ReadPlayers : MonoBehaviour
 	public virtual void ReadTeams()
 	{
 		string path = String.Concat(Application.dataPath, "/TeamFiles/TeamList.txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		// The first line is the number of teams, and each following line is one team entry. If the
 		// count is larger than the number of lines left, ReadLine returns null for the extra
 		// entries.
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		totalTeams = val;
 
 		// parseInt turns the count line into a number. The result is stored boxed as an int, which
 		// is why the loop casts it back.
-		tt = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalTeams), typeof(int), null);
+		tt = UnityScript.Lang.UnityBuiltins.parseInt((string)totalTeams);
 		
 		for (int i = 0; i < (int)tt; i++)
 		{
-			val = filename.ReadLine();
+			val = reader.ReadLine();
 			teamListArr[i] = val;
 		}
 		
-		filename.Close();
+		reader.Close();
 	}
 
 	public virtual void ReadBats()
 	{
 		string path = String.Concat(Application.dataPath, "/Materials/Bats/BatList.txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		// The first line is the bat count, followed by one bat entry per line.
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		totalBats = val;
 
-		tb = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalBats), typeof(int), null);
+		tb = UnityScript.Lang.UnityBuiltins.parseInt((string)totalBats);
 		
 		for (int i = 0; i < (int)tb; i++)
 		{
-			val = filename.ReadLine();
+			val = reader.ReadLine();
 			batListArr[i] = val;
 		}
 		
-		filename.Close();
+		reader.Close();
 	}
 	
 	public virtual void ReadGloves()
 	{
 		string path = String.Concat(Application.dataPath, "/Materials/Gloves/GloveList.txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		// The first line is the glove count, followed by one glove entry per line.
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		totalGloves = val;
 
-		tg = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalGloves), typeof(int), null);
+		tg = UnityScript.Lang.UnityBuiltins.parseInt((string)totalGloves);
 		
 		for (int i = 0; i < (int)tg; i++)
 		{
-			val = filename.ReadLine();
+			val = reader.ReadLine();
 			gloveListArr[i] = val;
 		}
 		
-		filename.Close();	
+		reader.Close();	
 	}
 
 	public virtual void ReadStadiums()
 	{
 		string path = String.Concat(Application.dataPath, "/Stadiums/StadList.txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		// File layout: the first line is the stadium count. Each stadium then has a line that is
 		// skipped, followed by ten data lines stored at indexes 0 to 9, so eleven lines per
 		// stadium.
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		totalStads = val;
 
-		ts = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalStads), typeof(int), null);
+		ts = UnityScript.Lang.UnityBuiltins.parseInt((string)totalStads);
 		
 		stadiumStats = new UnityScript.Lang.Array(new object[]{ts});
 			
 		for (int i = 0; i < (int)ts; i++)
 		{
 			((UnityScript.Lang.Array)stadiumStats)[i] = new UnityScript.Lang.Array(10);
-			val = filename.ReadLine();
-			for (int j = 0; j <= 9; j++) ((UnityScript.Lang.Array)((UnityScript.Lang.Array)stadiumStats)[i])[j] = filename.ReadLine();
+			val = reader.ReadLine();
+			for (int j = 0; j <= 9; j++) ((UnityScript.Lang.Array)((UnityScript.Lang.Array)stadiumStats)[i])[j] = reader.ReadLine();
 		}
 		
-		filename.Close();
+		reader.Close();
 	}
 
 	public virtual void ReadFields_Pace()
@@ -248,32 +248,32 @@ public partial class ReadPlayers : MonoBehaviour
 		// matchType 1 means a Test match. Any other value loads the one-day file.
 		if (matchType == 1) path = String.Concat(Application.dataPath, "/Fields/FieldSettingsTEST_Pace.txt");
 		else path = String.Concat(Application.dataPath, "/Fields/FieldSettingsODI_Pace.txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		//read total saved fields and initialise arrays
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		totalFields = val;
-		tf = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalFields), typeof(int), null);		
+		tf = UnityScript.Lang.UnityBuiltins.parseInt((string)totalFields);		
 		fieldsStats_Pace = new UnityScript.Lang.Array(new object[]{tf});
 
 		for (int i = 0; i < (int)tf; i++)
 		{
         	fieldsStats_Pace[i] = new UnityScript.Lang.Array(12);
-			val = filename.ReadLine();
-			fieldType = filename.ReadLine();
+			val = reader.ReadLine();
+			fieldType = reader.ReadLine();
 			
-			((UnityScript.Lang.Array)fieldsStats_Pace[i])[11] = filename.ReadLine();
+			((UnityScript.Lang.Array)fieldsStats_Pace[i])[11] = reader.ReadLine();
 			//put this field type into relevant array
 			if ((string)fieldType == "Defensive") {fieldArr_Def_Pace[ftnum_Def] = i; ftnum_Def += 1;}
 			else if ((string)fieldType == "Normal") {fieldArr_Norm_Pace[ftnum_Norm] = i; ftnum_Norm += 1;}
 			else if ((string)fieldType == "Aggressive") {fieldArr_Agg_Pace[ftnum_Agg] = i; ftnum_Agg += 1;}
 
-			for (int j = 0; j <= 10; j++) ((UnityScript.Lang.Array)fieldsStats_Pace[i])[j] = filename.ReadLine();			
+			for (int j = 0; j <= 10; j++) ((UnityScript.Lang.Array)fieldsStats_Pace[i])[j] = reader.ReadLine();			
 		}
 		
 		// Selection starts from the first field in the file.
 		currField_Pace = 0;
-		filename.Close();
+		reader.Close();
 		
 	}
 
@@ -284,31 +284,31 @@ public partial class ReadPlayers : MonoBehaviour
 		string path;
 		if (matchType == 1) path = String.Concat(Application.dataPath, "/Fields/FieldSettingsTEST_Spin.txt");
 		else path = String.Concat(Application.dataPath, "/Fields/FieldSettingsODI_Spin.txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		//read total saved fields and initialise arrays
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		totalFields = val;
-		tf = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalFields), typeof(int), null);		
+		tf = UnityScript.Lang.UnityBuiltins.parseInt((string)totalFields);		
 		fieldsStats_Spin = new UnityScript.Lang.Array(new object[]{tf});
 
 		for (int i = 0; i < (int)tf; i++)
 		{
         	fieldsStats_Spin[i] = new UnityScript.Lang.Array(12);
-			val = filename.ReadLine();
-			fieldType = filename.ReadLine();
+			val = reader.ReadLine();
+			fieldType = reader.ReadLine();
 			
-			((UnityScript.Lang.Array)fieldsStats_Spin[i])[11] = filename.ReadLine();
+			((UnityScript.Lang.Array)fieldsStats_Spin[i])[11] = reader.ReadLine();
 			//put this field type into relevant array
 			if ((string)fieldType == "Defensive") {fieldArr_Def_Spin[ftnum_Def] = i; ftnum_Def += 1;}
 			else if ((string)fieldType == "Normal") {fieldArr_Norm_Spin[ftnum_Norm] = i; ftnum_Norm += 1;}
 			else if ((string)fieldType == "Aggressive") {fieldArr_Agg_Spin[ftnum_Agg] = i; ftnum_Agg += 1;}
 
-			for (int j = 0; j <= 10; j++) ((UnityScript.Lang.Array)fieldsStats_Spin[i])[j] = filename.ReadLine();			
+			for (int j = 0; j <= 10; j++) ((UnityScript.Lang.Array)fieldsStats_Spin[i])[j] = reader.ReadLine();			
 		}
 		
 		currField_Spin = 0;
-		filename.Close();
+		reader.Close();
 		
 	}
 
@@ -317,29 +317,29 @@ public partial class ReadPlayers : MonoBehaviour
 		teamCode = (string) team1;
 
 		string path = String.Concat(Application.dataPath, "/TeamFiles/", teamCode, ".txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		// File layout: the first line is the team name and the second is the player count. Each
 		// player then has a line that is skipped, followed by 139 record lines. For example, 11
 		// players take 2 + 11 × 140 = 1542 lines.
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		team1Name = val;
 
-		val = filename.ReadLine();
+		val = reader.ReadLine();
 		totalPlayers = val;
 		
-		tp1 = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalPlayers), typeof(int), null);
+		tp1 = UnityScript.Lang.UnityBuiltins.parseInt((string)totalPlayers);
 		playersT1 = new UnityScript.Lang.Array(new object[]{tp1});
 		
 		for (int i = 0; i < (int)tp1; i++)
 		{
 			((UnityScript.Lang.Array)playersT1)[i] = new UnityScript.Lang.Array(139);
-			val = filename.ReadLine();
+			val = reader.ReadLine();
 			
-			for(int j = 0; j <= 138; j++ ) ((UnityScript.Lang.Array)((UnityScript.Lang.Array)playersT1)[i])[j] = filename.ReadLine();
+			for(int j = 0; j <= 138; j++ ) ((UnityScript.Lang.Array)((UnityScript.Lang.Array)playersT1)[i])[j] = reader.ReadLine();
 		}
 		
-		filename.Close();
+		reader.Close();
 	}
 	
 	public virtual void ReadPlayers2(){
@@ -347,28 +347,28 @@ public partial class ReadPlayers : MonoBehaviour
 		teamCode = (string) team2;
 
 		string path = String.Concat(Application.dataPath, "/TeamFiles/", teamCode, ".txt");
-		System.IO.StreamReader filename = new System.IO.StreamReader(path);
+		System.IO.StreamReader reader = new System.IO.StreamReader(path);
 
 		// Same layout as ReadPlayers1: the name, the count, then 140 lines per player with the
 		// first one skipped.
-		string val = filename.ReadLine();
+		string val = reader.ReadLine();
 		team2Name = val;
 
-		val = filename.ReadLine();
+		val = reader.ReadLine();
 		totalPlayers = val;
 		
-		tp2 = System.Convert.ChangeType(UnityScript.Lang.UnityBuiltins.parseInt((string)totalPlayers), typeof(int), null);
+		tp2 = UnityScript.Lang.UnityBuiltins.parseInt((string)totalPlayers);
 		playersT2 = new UnityScript.Lang.Array(new object[]{tp2});
 		
 		for (int i = 0; i < (int)tp2; i++)
 		{
 			((UnityScript.Lang.Array)playersT2)[i] = new UnityScript.Lang.Array(139);
 
-			val = filename.ReadLine();
-			for(int j = 0; j <= 138; j++ ) ((UnityScript.Lang.Array)((UnityScript.Lang.Array)playersT2)[i])[j] = filename.ReadLine();
+			val = reader.ReadLine();
+			for(int j = 0; j <= 138; j++ ) ((UnityScript.Lang.Array)((UnityScript.Lang.Array)playersT2)[i])[j] = reader.ReadLine();
 		}
 		
-		filename.Close();
+		reader.Close();
 	}
 
 	public virtual void LoadStadium(){
@@ -384,13 +384,13 @@ public partial class ReadPlayers : MonoBehaviour
 			url = String.Concat("file:///", Application.dataPath, "/Stadiums/CommonMaterials/Sightscreen_White.png");
 			// Test matches hide the inner circle and use white sightscreens; one-day matches show
 			// the circle and use black sightscreens.
-			innerCircle = (GameObject) GameObject.Find("Stadium/InnerCircle");
+			innerCircle = GameObject.Find("Stadium/InnerCircle");
 			((GameObject) innerCircle).renderer.enabled = false;
 		}
 		else{
 			pitchTemp = (GameObject) Instantiate(Resources.Load("PitchODI_Prefab"));
 			url = String.Concat("file:///", Application.dataPath, "/Stadiums/CommonMaterials/Sightscreen_Black.png");		
-			innerCircle = (GameObject) GameObject.Find("Stadium/InnerCircle");
+			innerCircle = GameObject.Find("Stadium/InnerCircle");
 			((GameObject) innerCircle).renderer.enabled = true;
 		}
 		
@@ -398,8 +398,8 @@ public partial class ReadPlayers : MonoBehaviour
 		GameObject dummy1 = (GameObject) Instantiate(Resources.Load("PitchDummy1_Prefab"));
 		GameObject dummy2 = (GameObject) Instantiate(Resources.Load("PitchDummy2_Prefab"));
 		
-		GameObject sight1 = (GameObject) GameObject.Find("sightscreen1");
-		GameObject sight2 = (GameObject) GameObject.Find("sightscreen2");
+		GameObject sight1 = GameObject.Find("sightscreen1");
+		GameObject sight2 = GameObject.Find("sightscreen2");
 		// The starting 192x119 size does not stay: LoadImageIntoTexture replaces each texture's
 		// contents and size with the loaded image.
 		sight1.renderer.material.mainTexture = new Texture2D(192, 119, TextureFormat.ARGB32, false);
