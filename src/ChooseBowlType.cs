@@ -79,7 +79,7 @@ public class ChooseBowlType : MonoBehaviour
 		GUILayout.BeginArea(new Rect(25f, 25f, 180f, 50f));
 		GUILayout.BeginHorizontal();
 		GUILayout.FlexibleSpace();
-		global::UnityScript.Lang.UnityRuntimeServices.Invoke((object)typeof(GUILayout), "Box", new object[] {global::Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Current Anim: ", currAction)}, typeof(MonoBehaviour));
+		global::UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(GUILayout), "Box", new object[] {global::Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_Addition", "Current Anim: ", currAction)}, typeof(MonoBehaviour));
 		GUILayout.FlexibleSpace();
 		GUILayout.EndHorizontal();
 		GUILayout.EndArea();
@@ -116,7 +116,7 @@ public class ChooseBowlType : MonoBehaviour
 			doneLine = true;
 		}
 		global::Boo.Lang.Runtime.RuntimeServices.SetProperty(worldScript, "ballState", 0);
-		if ((UnityEngine.Object)GameObject.Find("CameraBall") != (UnityEngine.Object)null)
+		if (GameObject.Find("CameraBall") != null)
 		{
 			camBallObj = GameObject.Find("CameraBall");
 			bsScript = global::UnityScript.Lang.UnityRuntimeServices.Invoke(camBallObj, "GetComponent", new object[] {typeof(BowlSpin)}, typeof(MonoBehaviour));
@@ -555,7 +555,7 @@ public class ChooseBowlType : MonoBehaviour
 			}
 			if (!rotatedBowler)
 			{
-				this.transform.Rotate(new Vector3(0, (float)bowlerAngle, 0));
+				this.transform.Rotate(new Vector3(0, bowlerAngle, 0));
 				rotatedBowler = true;
 			}
 		}
@@ -607,7 +607,7 @@ public class ChooseBowlType : MonoBehaviour
 			doResetBowler = false;
 			animation[(string) global::Boo.Lang.Runtime.RuntimeServices.Coerce(currAction, typeof(string))].wrapMode = WrapMode.Once;
 			transform.Translate(Vector3.forward * bowlerSpeed * Time.deltaTime);
-			if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(currCam, 1) && (UnityEngine.Object)GameObject.Find("DefaultCam") != (UnityEngine.Object)null && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::UnityScript.Lang.UnityRuntimeServices.GetProperty(worldScript, "practiceNets"), true) && global::Boo.Lang.Runtime.RuntimeServices.ToBool(global::Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", global::UnityScript.Lang.UnityRuntimeServices.GetProperty(worldScript, "runupStage"), 3)))
+			if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(currCam, 1) && GameObject.Find("DefaultCam") != null && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::UnityScript.Lang.UnityRuntimeServices.GetProperty(worldScript, "practiceNets"), true) && global::Boo.Lang.Runtime.RuntimeServices.ToBool(global::Boo.Lang.Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", global::UnityScript.Lang.UnityRuntimeServices.GetProperty(worldScript, "runupStage"), 3)))
 			{
 				if (global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::UnityScript.Lang.UnityRuntimeServices.GetProperty(worldScript, "cpuSide"), "Bowling"))
 				{
