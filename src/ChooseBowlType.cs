@@ -313,7 +313,6 @@ public class ChooseBowlType : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool isSet = true;
 		float inangle = 359.5f;
 		float outangle = 0.5f;
 		if (Input.GetKeyDown("l") && lineCount > 0)
@@ -343,7 +342,7 @@ public class ChooseBowlType : MonoBehaviour
 				showLines = false;
 			}
 		}
-		if (toggleScript.freeCamOn == isSet)
+		if (toggleScript.freeCamOn)
 		{
 			currCam = 2;
 		}
@@ -364,7 +363,7 @@ public class ChooseBowlType : MonoBehaviour
 			ResetBowler();
 			doResetBowler = true;
 		}
-		if (!runupInitiated && doResetBowler == isSet)
+		if (!runupInitiated && doResetBowler)
 		{
 			if (currBowlType == 1)
 			{
@@ -597,7 +596,7 @@ public class ChooseBowlType : MonoBehaviour
 			ResetBowler();
 			doResetBowler = true;
 		}
-		if (runupInitiated == isSet)
+		if (runupInitiated)
 		{
 			doneLine = false;
 			if (!(transform.position.z < -20f) && global::Boo.Lang.Runtime.RuntimeServices.EqualityOperator(global::UnityScript.Lang.UnityRuntimeServices.GetProperty(worldScript, "runupStage"), 1))
@@ -638,7 +637,7 @@ public class ChooseBowlType : MonoBehaviour
 				{
 					global::Boo.Lang.Runtime.RuntimeServices.SetProperty(worldScript, "runupStage", 3);
 					animation[(string) global::Boo.Lang.Runtime.RuntimeServices.Coerce(currAction, typeof(string))].speed = global::Boo.Lang.Runtime.RuntimeServices.UnboxSingle(actionSpeed);
-					if (fadeAnim == isSet)
+					if (fadeAnim)
 					{
 						animation.CrossFade((string) global::Boo.Lang.Runtime.RuntimeServices.Coerce(currAction, typeof(string)), 0.2f);
 					}
