@@ -44,14 +44,10 @@ public class GUIstuff_InGame : MonoBehaviour
 
     private object currCam;
 
-    public GUIstuff_InGame()
-    {
-    }
-
     public virtual void Start()
     {
         togCam = GameObject.Find("ToggleCamera");
-        toggleScript = (ToggleFreeCam)(object)togCam.GetComponent(typeof(ToggleFreeCam));
+        toggleScript = (ToggleFreeCam)togCam.GetComponent(typeof(ToggleFreeCam));
     }
 
     /// <summary>
@@ -69,7 +65,7 @@ public class GUIstuff_InGame : MonoBehaviour
             donepb = false;
         }
 
-        object obj;
+        object percentChange;
         // Charging needs a side other than "None", a bowl not yet released and run-up stage 0.
         if (Input.GetKey(KeyCode.Space) && !RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "cpuSide"), "None") && !donepb && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "runupStage"), 0))
         {
@@ -78,10 +74,10 @@ public class GUIstuff_InGame : MonoBehaviour
             pbscale += 0.2f;
             if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(GUI_PowerbarBowl_Meter, "guiTexture"), "pixelInset"), "y"), 69.07154f)))
             {
-                object value = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(GUI_PowerbarBowl_Meter, "guiTexture"), "pixelInset"), "y"), pbscale);
+                object insetY = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(GUI_PowerbarBowl_Meter, "guiTexture"), "pixelInset"), "y"), pbscale);
                 object meterTexture = UnityRuntimeServices.GetProperty(GUI_PowerbarBowl_Meter, "guiTexture");
                 object meterInset = UnityRuntimeServices.GetProperty(meterTexture, "pixelInset");
-                RuntimeServices.SetProperty(meterInset, "y", value);
+                RuntimeServices.SetProperty(meterInset, "y", insetY);
                 // pixelInset is a Rect struct, so the edited copy must be written back through
                 // guiTexture or the change is lost.
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(meterTexture, "pixelInset", meterInset), new UnityRuntimeServices.MemberValueTypeChange(GUI_PowerbarBowl_Meter, "guiTexture", meterTexture) });
@@ -99,10 +95,9 @@ public class GUIstuff_InGame : MonoBehaviour
             UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(strikeBatsmanObj, "animation"), "CrossFade", new object[] { "BattingStance1" }, typeof(MonoBehaviour));
             RuntimeServices.SetProperty(GUI_PowerbarBowl_Texture, "enabled", false);
             // Puts the meter back at its empty position for the next charge.
-            float value2 = -72.35161f;
             object resetTexture = UnityRuntimeServices.GetProperty(GUI_PowerbarBowl_Meter, "guiTexture");
             object resetInset = UnityRuntimeServices.GetProperty(resetTexture, "pixelInset");
-            RuntimeServices.SetProperty(resetInset, "y", value2);
+            RuntimeServices.SetProperty(resetInset, "y", -72.35161f);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(resetTexture, "pixelInset", resetInset), new UnityRuntimeServices.MemberValueTypeChange(GUI_PowerbarBowl_Meter, "guiTexture", resetTexture) });
             RuntimeServices.SetProperty(worldScript, "bowlPower", pbscale);
             // Power is capped at 8.4; a longer hold gives no more.
@@ -113,25 +108,25 @@ public class GUIstuff_InGame : MonoBehaviour
 
             if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "currBowlerType"), "Pacer"))
             {
-                obj = RuntimeServices.InvokeBinaryOperator("op_Subtraction", 28.54f, RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 3.4f));
-                RuntimeServices.SetProperty(worldScript, "bowlVelocityKPH", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH"), RuntimeServices.InvokeBinaryOperator("op_Subtraction", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", obj, 100f))));
+                percentChange = RuntimeServices.InvokeBinaryOperator("op_Subtraction", 28.54f, RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 3.4f));
+                RuntimeServices.SetProperty(worldScript, "bowlVelocityKPH", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH"), RuntimeServices.InvokeBinaryOperator("op_Subtraction", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", percentChange, 100f))));
                 RuntimeServices.SetProperty(worldScript, "bowlVelocity", UnityRuntimeServices.Invoke(worldScript, "convertKPH", new object[] { UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH") }, typeof(MonoBehaviour)));
             }
             else if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 4.2f)))
             {
-                obj = RuntimeServices.InvokeBinaryOperator("op_Subtraction", 9.513f, RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 2.26f));
-                RuntimeServices.SetProperty(worldScript, "bowlVelocityKPH", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH"), RuntimeServices.InvokeBinaryOperator("op_Subtraction", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", obj, 100f))));
+                percentChange = RuntimeServices.InvokeBinaryOperator("op_Subtraction", 9.513f, RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 2.26f));
+                RuntimeServices.SetProperty(worldScript, "bowlVelocityKPH", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH"), RuntimeServices.InvokeBinaryOperator("op_Subtraction", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", percentChange, 100f))));
                 RuntimeServices.SetProperty(worldScript, "bowlVelocity", UnityRuntimeServices.Invoke(worldScript, "convertKPH", new object[] { UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH") }, typeof(MonoBehaviour)));
-                RuntimeServices.SetProperty(worldScript, "xang", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), RuntimeServices.InvokeBinaryOperator("op_Addition", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", obj, 100f))));
+                RuntimeServices.SetProperty(worldScript, "xang", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), RuntimeServices.InvokeBinaryOperator("op_Addition", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", percentChange, 100f))));
             }
             else
             {
                 // From 4.2 up the sign flips, so the ball speeds up and xang shrinks: power 8.4
-                // gives obj 9.471, speed ×1.09471 and xang ×0.90529.
-                obj = RuntimeServices.InvokeBinaryOperator("op_Multiply", RuntimeServices.InvokeBinaryOperator("op_Subtraction", 9.513f, RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 2.26f)), -1f);
-                RuntimeServices.SetProperty(worldScript, "bowlVelocityKPH", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH"), RuntimeServices.InvokeBinaryOperator("op_Addition", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", obj, 100f))));
+                // gives percentChange 9.471, speed ×1.09471 and xang ×0.90529.
+                percentChange = RuntimeServices.InvokeBinaryOperator("op_Multiply", RuntimeServices.InvokeBinaryOperator("op_Subtraction", 9.513f, RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlPower"), 2.26f)), -1f);
+                RuntimeServices.SetProperty(worldScript, "bowlVelocityKPH", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH"), RuntimeServices.InvokeBinaryOperator("op_Addition", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", percentChange, 100f))));
                 RuntimeServices.SetProperty(worldScript, "bowlVelocity", UnityRuntimeServices.Invoke(worldScript, "convertKPH", new object[] { UnityRuntimeServices.GetProperty(worldScript, "bowlVelocityKPH") }, typeof(MonoBehaviour)));
-                RuntimeServices.SetProperty(worldScript, "xang", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), RuntimeServices.InvokeBinaryOperator("op_Subtraction", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", obj, 100f))));
+                RuntimeServices.SetProperty(worldScript, "xang", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), RuntimeServices.InvokeBinaryOperator("op_Subtraction", 1f, RuntimeServices.InvokeBinaryOperator("op_Division", percentChange, 100f))));
             }
 
             // Called only after speed, velocity and xang have been written for this bowl.
@@ -153,38 +148,36 @@ public class GUIstuff_InGame : MonoBehaviour
     {
         if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "cpuSide"), "Bowling") && RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "currBowlerType"), "Pacer"))
         {
-            Vector3 value = new Vector3(0f, 3.606311f, -29.84823f);
+            Vector3 camPosition = new Vector3(0f, 3.606311f, -29.84823f);
             object camTransform = UnityRuntimeServices.GetProperty(toggleScript.camera1, "transform");
-            RuntimeServices.SetProperty(camTransform, "position", value);
+            RuntimeServices.SetProperty(camTransform, "position", camPosition);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(toggleScript.camera1, "transform", camTransform) });
 
-            Vector3 value2 = new Vector3(5.589768f, 0f, 0f);
+            Vector3 camAngles = new Vector3(5.589768f, 0f, 0f);
             object rotTransform = UnityRuntimeServices.GetProperty(toggleScript.camera1, "transform");
             object rotation = UnityRuntimeServices.GetProperty(rotTransform, "rotation");
             // rotation is a struct copy, so eulerAngles is set on the copy and then written back
             // through transform.
-            RuntimeServices.SetProperty(rotation, "eulerAngles", value2);
+            RuntimeServices.SetProperty(rotation, "eulerAngles", camAngles);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(rotTransform, "rotation", rotation), new UnityRuntimeServices.MemberValueTypeChange(toggleScript.camera1, "transform", rotTransform) });
-            float value3 = 13.2608f;
             object cam = UnityRuntimeServices.GetProperty(toggleScript.camera1, "camera");
-            RuntimeServices.SetProperty(cam, "fieldOfView", value3);
+            RuntimeServices.SetProperty(cam, "fieldOfView", 13.2608f);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(toggleScript.camera1, "camera", cam) });
         }
         else
         {
-            Vector3 value4 = new Vector3(0f, 3.949123f, -26.00462f);
+            Vector3 camPosition = new Vector3(0f, 3.949123f, -26.00462f);
             object camTransform = UnityRuntimeServices.GetProperty(toggleScript.camera1, "transform");
-            RuntimeServices.SetProperty(camTransform, "position", value4);
+            RuntimeServices.SetProperty(camTransform, "position", camPosition);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(toggleScript.camera1, "transform", camTransform) });
 
-            Vector3 value5 = new Vector3(8.512076f, 0f, 0f);
+            Vector3 camAngles = new Vector3(8.512076f, 0f, 0f);
             object rotTransform = UnityRuntimeServices.GetProperty(toggleScript.camera1, "transform");
             object rotation = UnityRuntimeServices.GetProperty(rotTransform, "rotation");
-            RuntimeServices.SetProperty(rotation, "eulerAngles", value5);
+            RuntimeServices.SetProperty(rotation, "eulerAngles", camAngles);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(rotTransform, "rotation", rotation), new UnityRuntimeServices.MemberValueTypeChange(toggleScript.camera1, "transform", rotTransform) });
-            float value6 = 13.2608f;
             object cam = UnityRuntimeServices.GetProperty(toggleScript.camera1, "camera");
-            RuntimeServices.SetProperty(cam, "fieldOfView", value6);
+            RuntimeServices.SetProperty(cam, "fieldOfView", 13.2608f);
             UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(toggleScript.camera1, "camera", cam) });
         }
     }
