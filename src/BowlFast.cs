@@ -9,10 +9,6 @@ using Object = UnityEngine.Object;
 [Serializable]
 public class BowlFast : MonoBehaviour
 {
-	public BowlFast()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

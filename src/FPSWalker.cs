@@ -25,11 +25,11 @@ public class FPSWalker : MonoBehaviour
         // The axis value goes on Z, so a positive value moves toward where the camera faces and a
         // negative value moves away.
         Vector3 vector = new Vector3(0f, 0f, Input.GetAxis("CamZoom"));
-        moveDirection = ((Component)this).transform.TransformDirection(vector);
+        moveDirection = transform.TransformDirection(vector);
         moveDirection = moveDirection * speed;
-        CharacterController characterController = (CharacterController)((Component)this).GetComponent(typeof(CharacterController));
+        CharacterController characterController = (CharacterController)GetComponent(typeof(CharacterController));
         // Scaling by deltaTime makes the speed units per second rather than per frame.
-        CollisionFlags collisionFlags = characterController.Move(moveDirection * Time.deltaTime);
+        characterController.Move(moveDirection * Time.deltaTime);
     }
 
     public virtual void Main()

@@ -7,23 +7,19 @@ public class FollowBall : MonoBehaviour
 	
 	public new virtual void LateUpdate ()
 	{
-		int i = 0;
 		// Zeroes the x and z quaternion components of body and transform every frame so the ball
 		// keeps only its yaw and never tilts.
 		Quaternion bodyRotation = rigidbody.rotation;
-		bodyRotation.x = i;
+		bodyRotation.x = 0;
 		rigidbody.rotation = bodyRotation;
-		int j = 0;
 		bodyRotation = rigidbody.rotation;
-		bodyRotation.z = j;
+		bodyRotation.z = 0;
 		rigidbody.rotation = bodyRotation;
-		int k = 0;
 		Quaternion transformRotation = transform.rotation;
-		transformRotation.z = k;
+		transformRotation.z = 0;
 		transform.rotation = transformRotation;
-		int l = 0;
 		transformRotation = transform.rotation;
-		transformRotation.x = l;
+		transformRotation.x = 0;
 		transform.rotation = transformRotation;
 		// Pressing M freezes the ball; nothing here clears isKinematic again.
 		if ( Input.GetKeyDown("m") ) {

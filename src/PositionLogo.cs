@@ -22,9 +22,8 @@ public class PositionLogo : MonoBehaviour
     public virtual void FadeLogo()
     {
         guialpha -= 0.006f;
-        float value = guialpha;
         object color = UnityRuntimeServices.GetProperty(logo_Texture, "color");
-        RuntimeServices.SetProperty(color, "a", value);
+        RuntimeServices.SetProperty(color, "a", guialpha);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(logo_Texture, "color", color) });
         if (guialpha <= 0)
         {

@@ -28,9 +28,8 @@ public class SmoothFollow : MonoBehaviour
 		// only the height.
 		transform.position = target.position;
 		transform.position -= currentRotation * Vector3.forward * distance;
-		float i = currentHeight;
 		Vector3 position = transform.position;
-		position.y = i;
+		position.y = currentHeight;
 		transform.position = position;
 		// Aim after the final position is set, so the view uses this frame's position.
 		transform.LookAt( target );

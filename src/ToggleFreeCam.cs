@@ -23,7 +23,6 @@ public class ToggleFreeCam : MonoBehaviour
 	
 	public new virtual void Update ()
 	{
-		bool a = true;
 		// worldScript is set only in Main; if it is still null, this cast access throws. The free
 		// camera is allowed only while ballState is 0.
 		if ( Input.GetKeyDown("0") && !freeCamOn && Boo.Lang.Runtime.RuntimeServices.EqualityOperator( ((WorldSettings)worldScript).ballState, 0 ) ) {
@@ -38,7 +37,7 @@ public class ToggleFreeCam : MonoBehaviour
 			// The free camera doubles the shadow range; switching back restores 140.
 			QualitySettings.shadowDistance = 280f;
 		}
-		if ( Input.GetKeyDown("1") && freeCamOn == a ) {
+		if ( Input.GetKeyDown("1") && freeCamOn ) {
 			((GameObject)camera2).camera.enabled = false;
 			Destroy( (Object)camera2 );
 			camera1 = Instantiate( Resources.Load( "DefaultCam_Prefab" ) );
