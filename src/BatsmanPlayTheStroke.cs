@@ -205,15 +205,15 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
             // The inset is read, changed and written back through the dynamic runtime helpers
             // because every member here is typed object, so each property access goes through
             // reflection.
-            object x = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture"), "pixelInset"), "y"), (object)this.Powerbar_Bat_Level);
+            object newInsetY = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture"), "pixelInset"), "y"), (object)this.Powerbar_Bat_Level);
 
-            object y = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
-            object z = UnityRuntimeServices.GetProperty(y, "pixelInset");
-            RuntimeServices.SetProperty(z, "y", x);
+            object meterTexture = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
+            object meterInset = UnityRuntimeServices.GetProperty(meterTexture, "pixelInset");
+            RuntimeServices.SetProperty(meterInset, "y", newInsetY);
             // pixelInset is a Rect value, so the changed copy has to be written back to the
             // guiTexture, and that back to the meter object. Without this step the new y would
             // never reach the on-screen texture.
-            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(y, "pixelInset", z), new UnityRuntimeServices.MemberValueTypeChange(this.GUI_PowerbarBat_Meter, "guiTexture", y) });
+            UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(meterTexture, "pixelInset", meterInset), new UnityRuntimeServices.MemberValueTypeChange(this.GUI_PowerbarBat_Meter, "guiTexture", meterTexture) });
             this.pbfinal = this.Powerbar_Bat_Level;
 
             // The score is the level divided by 19.25; a level of 38.5 gives a score of 2.
@@ -250,10 +250,10 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
         RuntimeServices.SetProperty(this.GUI_PowerbarBat_Meter_Texture, "enabled", (object)false);
         float x = 91.92003f;
 
-        object y = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
-        object z = UnityRuntimeServices.GetProperty(y, "pixelInset");
-        RuntimeServices.SetProperty(z, "y", (object)x);
-        UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(y, "pixelInset", z), new UnityRuntimeServices.MemberValueTypeChange(this.GUI_PowerbarBat_Meter, "guiTexture", y) });
+        object meterTexture = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
+        object meterInset = UnityRuntimeServices.GetProperty(meterTexture, "pixelInset");
+        RuntimeServices.SetProperty(meterInset, "y", (object)x);
+        UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(meterTexture, "pixelInset", meterInset), new UnityRuntimeServices.MemberValueTypeChange(this.GUI_PowerbarBat_Meter, "guiTexture", meterTexture) });
         this.Powerbar_Bat_Level = 0;
 
         // The arrow is looked up by name on every reset, so a scene object called BattingArrow has
@@ -261,18 +261,18 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
         this.battingArrowObj = GameObject.Find("BattingArrow");
         Vector3 vector = new Vector3((float)90, (float)-180, (float)0);
 
-        object y2 = UnityRuntimeServices.GetProperty(this.battingArrowObj, "transform");
-        object z2 = UnityRuntimeServices.GetProperty(y2, "rotation");
+        object arrowTransform = UnityRuntimeServices.GetProperty(this.battingArrowObj, "transform");
+        object arrowRotation = UnityRuntimeServices.GetProperty(arrowTransform, "rotation");
         // The Euler angles are set on a copy of the rotation struct, so the write-back below is
         // what actually turns the arrow.
-        RuntimeServices.SetProperty(z2, "eulerAngles", (object)vector);
-        UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(y2, "rotation", z2), new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "transform", y2) });
+        RuntimeServices.SetProperty(arrowRotation, "eulerAngles", (object)vector);
+        UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(arrowTransform, "rotation", arrowRotation), new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "transform", arrowTransform) });
         bool value = false;
 
-        object y3 = UnityRuntimeServices.GetProperty(this.battingArrowObj, "renderer");
-        RuntimeServices.SetProperty(y3, "enabled", (object)value);
+        object arrowRenderer = UnityRuntimeServices.GetProperty(this.battingArrowObj, "renderer");
+        RuntimeServices.SetProperty(arrowRenderer, "enabled", (object)value);
         // The renderer is a reference type, but the change still goes through the same write-back
         // helper as the value-type members above.
-        UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "renderer", y3) });
+        UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "renderer", arrowRenderer) });
     }
 }
