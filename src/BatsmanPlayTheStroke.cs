@@ -183,7 +183,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 
     public virtual void Start()
     {
-        this.trackingTimer = (float)0;
+        this.trackingTimer = 0f;
         this.doneonce1 = false;
         this.togCam = GameObject.Find("ToggleCamera");
         this.toggleScript = ((ToggleFreeCam)this.togCam.GetComponent(typeof(ToggleFreeCam)));
@@ -200,12 +200,12 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
         this.Powerbar_Bat_Level += 0.7f;
         // Once the inset y reaches 204.4978 the meter stops rising and the score is no longer
         // updated, but the level keeps climbing on later calls.
-        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture"), "pixelInset"), "y"), (object)204.4978f)))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture"), "pixelInset"), "y"), 204.4978f)))
         {
             // The inset is read, changed and written back through the dynamic runtime helpers
             // because every member here is typed object, so each property access goes through
             // reflection.
-            object newInsetY = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture"), "pixelInset"), "y"), (object)this.Powerbar_Bat_Level);
+            object newInsetY = RuntimeServices.InvokeBinaryOperator("op_Addition", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture"), "pixelInset"), "y"), this.Powerbar_Bat_Level);
 
             object meterTexture = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
             object meterInset = UnityRuntimeServices.GetProperty(meterTexture, "pixelInset");
@@ -217,7 +217,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
             this.pbfinal = this.Powerbar_Bat_Level;
 
             // The score is the level divided by 19.25; a level of 38.5 gives a score of 2.
-            RuntimeServices.SetProperty(this.worldScript, "batPowerbarScore", (object)RuntimeServices.InvokeBinaryOperator("op_Division", this.pbfinal, (object)19.25f));
+            RuntimeServices.SetProperty(this.worldScript, "batPowerbarScore", RuntimeServices.InvokeBinaryOperator("op_Division", this.pbfinal, 19.25f));
         }
     }
 
@@ -227,11 +227,11 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
     /// </summary>
     public virtual void ShowBattingPowerbar()
     {
-        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Texture, "enabled", (object)true);
-        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Meter_Texture, "enabled", (object)true);
+        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Texture, "enabled", true);
+        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Meter_Texture, "enabled", true);
         this.doneonce1 = false;
 
-        RuntimeServices.SetProperty(this.worldScript, "batPowerbarScore", (object)(float)0);
+        RuntimeServices.SetProperty(this.worldScript, "batPowerbarScore", 0f);
 
         this.prevMouseX = 0;
 
@@ -246,31 +246,31 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
     /// </summary>
     public virtual void ResetBattingPowerbar()
     {
-        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Texture, "enabled", (object)false);
-        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Meter_Texture, "enabled", (object)false);
+        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Texture, "enabled", false);
+        RuntimeServices.SetProperty(this.GUI_PowerbarBat_Meter_Texture, "enabled", false);
         float x = 91.92003f;
 
         object meterTexture = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
         object meterInset = UnityRuntimeServices.GetProperty(meterTexture, "pixelInset");
-        RuntimeServices.SetProperty(meterInset, "y", (object)x);
+        RuntimeServices.SetProperty(meterInset, "y", x);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(meterTexture, "pixelInset", meterInset), new UnityRuntimeServices.MemberValueTypeChange(this.GUI_PowerbarBat_Meter, "guiTexture", meterTexture) });
         this.Powerbar_Bat_Level = 0;
 
         // The arrow is looked up by name on every reset, so a scene object called BattingArrow has
         // to exist when this runs.
         this.battingArrowObj = GameObject.Find("BattingArrow");
-        Vector3 vector = new Vector3((float)90, (float)-180, (float)0);
+        Vector3 vector = new Vector3(90f, -180f, 0f);
 
         object arrowTransform = UnityRuntimeServices.GetProperty(this.battingArrowObj, "transform");
         object arrowRotation = UnityRuntimeServices.GetProperty(arrowTransform, "rotation");
         // The Euler angles are set on a copy of the rotation struct, so the write-back below is
         // what actually turns the arrow.
-        RuntimeServices.SetProperty(arrowRotation, "eulerAngles", (object)vector);
+        RuntimeServices.SetProperty(arrowRotation, "eulerAngles", vector);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(arrowTransform, "rotation", arrowRotation), new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "transform", arrowTransform) });
         bool value = false;
 
         object arrowRenderer = UnityRuntimeServices.GetProperty(this.battingArrowObj, "renderer");
-        RuntimeServices.SetProperty(arrowRenderer, "enabled", (object)value);
+        RuntimeServices.SetProperty(arrowRenderer, "enabled", value);
         // The renderer is a reference type, but the change still goes through the same write-back
         // helper as the value-type members above.
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "renderer", arrowRenderer) });
