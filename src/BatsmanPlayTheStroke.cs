@@ -248,29 +248,26 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
     {
         RuntimeServices.SetProperty(this.GUI_PowerbarBat_Texture, "enabled", false);
         RuntimeServices.SetProperty(this.GUI_PowerbarBat_Meter_Texture, "enabled", false);
-        float x = 91.92003f;
 
         object meterTexture = UnityRuntimeServices.GetProperty(this.GUI_PowerbarBat_Meter, "guiTexture");
         object meterInset = UnityRuntimeServices.GetProperty(meterTexture, "pixelInset");
-        RuntimeServices.SetProperty(meterInset, "y", x);
+        RuntimeServices.SetProperty(meterInset, "y", 91.92003f);
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(meterTexture, "pixelInset", meterInset), new UnityRuntimeServices.MemberValueTypeChange(this.GUI_PowerbarBat_Meter, "guiTexture", meterTexture) });
         this.Powerbar_Bat_Level = 0;
 
         // The arrow is looked up by name on every reset, so a scene object called BattingArrow has
         // to exist when this runs.
         this.battingArrowObj = GameObject.Find("BattingArrow");
-        Vector3 vector = new Vector3(90f, -180f, 0f);
 
         object arrowTransform = UnityRuntimeServices.GetProperty(this.battingArrowObj, "transform");
         object arrowRotation = UnityRuntimeServices.GetProperty(arrowTransform, "rotation");
         // The Euler angles are set on a copy of the rotation struct, so the write-back below is
         // what actually turns the arrow.
-        RuntimeServices.SetProperty(arrowRotation, "eulerAngles", vector);
+        RuntimeServices.SetProperty(arrowRotation, "eulerAngles", new Vector3(90f, -180f, 0f));
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(arrowTransform, "rotation", arrowRotation), new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "transform", arrowTransform) });
-        bool value = false;
 
         object arrowRenderer = UnityRuntimeServices.GetProperty(this.battingArrowObj, "renderer");
-        RuntimeServices.SetProperty(arrowRenderer, "enabled", value);
+        RuntimeServices.SetProperty(arrowRenderer, "enabled", false);
         // The renderer is a reference type, but the change still goes through the same write-back
         // helper as the value-type members above.
         UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(this.battingArrowObj, "renderer", arrowRenderer) });
