@@ -9,9 +9,6 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 	/// tracking camera. Boolean latches make each stage run only once per ball.
 	/// </summary>
 	public virtual void Update (){
-		// The pause and arrow checks compare against this local. It is always true, so those
-		// checks reduce to plain flag tests.
-		bool boolT = true;
 		// Both scripts are used through dynamic, so a misspelt member name only fails when this
 		// code runs.
 		dynamic world = worldScript;
@@ -45,7 +42,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 
 		// Everything in this block needs the arrow, so aiming and stroke input only start from
 		// run-up stage 3 onward.
-		if (foundArrow == boolT) {
+		if (foundArrow) {
 			// The charging flag stops a held Charge button from restarting the crossfade every
 			// frame. The reset block clears it between balls.
 			if (Input.GetButton("Charge") && !charging) {
@@ -1709,7 +1706,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 
 		// Pause control runs every frame once a stroke animation has been chosen. It stops when
 		// oktopause is cleared after the switch to idle.
-		if (oktopause == boolT && strokeType != "None") {
+		if (oktopause && strokeType != "None") {
 			animTime = animation[(string)currAnim].time;
 			// Converts clip time to a 30-per-second frame count. Example: a time of 0.5 s gives
 			// frame 15.
@@ -1729,8 +1726,8 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 
 			// pauseTime only counts up after the freeze. Until then it keeps the 0 set by the
 			// reset block.
-			if (donePause == boolT) pauseTime = Time.time - (dynamic)pauseTimerStart;
-			if ((dynamic)pauseTime >= (dynamic)pauseLength && donePause == boolT) {
+			if (donePause) pauseTime = Time.time - (dynamic)pauseTimerStart;
+			if ((dynamic)pauseTime >= (dynamic)pauseLength && donePause) {
 				// After pauseLength the clip resumes at 90% of its original speed, for example 1.2
 				// becomes 1.08. This line runs again every frame after that, always with the same
 				// value.
@@ -1739,7 +1736,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			}
 			// One second after the resume the batsman crossfades to the held idle pose.
 			// hiddenBatBar makes this happen once, and clearing oktopause ends the pause block.
-			if ((dynamic)pauseTime >= (dynamic)pauseLength + 1f && Equals(hiddenBatBar, false) && donePause == boolT) {
+			if ((dynamic)pauseTime >= (dynamic)pauseLength + 1f && Equals(hiddenBatBar, false) && donePause) {
 				currAnim = "IdleLoop";
 				animation[(string)currAnim].speed = 0.01f;
 				animation[(string)currAnim].wrapMode = WrapMode.ClampForever;
