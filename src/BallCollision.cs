@@ -165,13 +165,11 @@ public class BallCollision : MonoBehaviour
 					// touched, and the ball is slowed with drag 1.
 					RuntimeServices.SetProperty(worldScript, "batHit", 5);
 					this.ballObj = UnityEngine.GameObject.Find("Ball");
-					int ballDrag = 1;
 					object ballBody = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-					RuntimeServices.SetProperty(ballBody, "drag", ballDrag);
+					RuntimeServices.SetProperty(ballBody, "drag", 1);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBody) });
-					int ballAngularDrag = 1;
 					object ballBodyForAngular = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-					RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", ballAngularDrag);
+					RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", 1);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBodyForAngular) });
 					object ballPosition = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.ballObj, "transform"), "position");
 					RuntimeServices.SetProperty(worldScript, "lineStart", ballPosition);
@@ -201,13 +199,11 @@ public class BallCollision : MonoBehaviour
 				{
 					RuntimeServices.SetProperty(worldScript, "batHit", 5);
 					this.ballObj = UnityEngine.GameObject.Find("Ball");
-					int ballDrag = 1;
 					object ballBody = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-					RuntimeServices.SetProperty(ballBody, "drag", ballDrag);
+					RuntimeServices.SetProperty(ballBody, "drag", 1);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBody) });
-					int ballAngularDrag = 1;
 					object ballBodyForAngular = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-					RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", ballAngularDrag);
+					RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", 1);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBodyForAngular) });
 					object ballPosition = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.ballObj, "transform"), "position");
 					RuntimeServices.SetProperty(worldScript, "lineStart", ballPosition);
@@ -235,13 +231,11 @@ public class BallCollision : MonoBehaviour
 				{
 					RuntimeServices.SetProperty(worldScript, "batHit", 5);
 					this.ballObj = UnityEngine.GameObject.Find("Ball");
-					int ballDrag = 1;
 					object ballBody = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-					RuntimeServices.SetProperty(ballBody, "drag", ballDrag);
+					RuntimeServices.SetProperty(ballBody, "drag", 1);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBody) });
-					int ballAngularDrag = 1;
 					object ballBodyForAngular = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-					RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", ballAngularDrag);
+					RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", 1);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBodyForAngular) });
 					object ballPosition = UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(this.ballObj, "transform"), "position");
 					RuntimeServices.SetProperty(worldScript, "lineStart", ballPosition);
@@ -257,13 +251,11 @@ public class BallCollision : MonoBehaviour
 				this.ballObj = UnityEngine.GameObject.Find("Ball");
 				// Pad hits use drag 0.5, between the stump value of 0.024 and the unstroked bat
 				// value of 1, so the ball dies more slowly than off a passive bat.
-				float ballDrag = 0.5f;
 				object ballBody = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-				RuntimeServices.SetProperty(ballBody, "drag", ballDrag);
+				RuntimeServices.SetProperty(ballBody, "drag", 0.5f);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBody) });
-				float ballAngularDrag = 0.5f;
 				object ballBodyForAngular = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-				RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", ballAngularDrag);
+				RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", 0.5f);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBodyForAngular) });
 				RuntimeServices.SetProperty(worldScript, "batCollision", false);
 				RuntimeServices.SetProperty(worldScript, "padHit", "left");
@@ -286,13 +278,11 @@ public class BallCollision : MonoBehaviour
 			if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "batCollision"), false) && collisionInfo.transform.name == "KneepadRight")
 			{
 				this.ballObj = UnityEngine.GameObject.Find("Ball");
-				float ballDrag = 0.5f;
 				object ballBody = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-				RuntimeServices.SetProperty(ballBody, "drag", ballDrag);
+				RuntimeServices.SetProperty(ballBody, "drag", 0.5f);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBody) });
-				float ballAngularDrag = 0.5f;
 				object ballBodyForAngular = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-				RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", ballAngularDrag);
+				RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", 0.5f);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBodyForAngular) });
 				RuntimeServices.SetProperty(worldScript, "batCollision", false);
 				RuntimeServices.SetProperty(worldScript, "padHit", "right");
@@ -317,13 +307,11 @@ public class BallCollision : MonoBehaviour
 				this.ballObj = UnityEngine.GameObject.Find("Ball");
 				// Ball drag drops to 0.024 after hitting a stump, whether or not the stump is
 				// knocked over.
-				float ballDrag = 0.024f;
 				object ballBody = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-				RuntimeServices.SetProperty(ballBody, "drag", ballDrag);
+				RuntimeServices.SetProperty(ballBody, "drag", 0.024f);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBody) });
-				float ballAngularDrag = 0.024f;
 				object ballBodyForAngular = UnityRuntimeServices.GetProperty(this.ballObj, "rigidbody");
-				RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", ballAngularDrag);
+				RuntimeServices.SetProperty(ballBodyForAngular, "angularDrag", 0.024f);
 				UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(this.ballObj, "rigidbody", ballBodyForAngular) });
 				// Knock-over only happens above a relative speed of 27.38. Slower stump hits still
 				// get the ball drag change and the wicket sound below, but leave the stump's
@@ -336,13 +324,11 @@ public class BallCollision : MonoBehaviour
 					// force is applied, so the force and torque below act on these values and not
 					// on those computed from the collider. Reordering these steps changes how the
 					// stump falls.
-					UnityEngine.Vector3 centerOfMass = new UnityEngine.Vector3(0f, 0.13f, 0f);
 					object stumpBody = UnityRuntimeServices.GetProperty(collisionInfo.gameObject, "rigidbody");
-					RuntimeServices.SetProperty(stumpBody, "centerOfMass", centerOfMass);
+					RuntimeServices.SetProperty(stumpBody, "centerOfMass", new UnityEngine.Vector3(0f, 0.13f, 0f));
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(collisionInfo.gameObject, "rigidbody", stumpBody) });
-					UnityEngine.Vector3 inertiaTensor = new UnityEngine.Vector3(1f, 4f, 4f);
 					object stumpBodyForTensor = UnityRuntimeServices.GetProperty(collisionInfo.gameObject, "rigidbody");
-					RuntimeServices.SetProperty(stumpBodyForTensor, "inertiaTensor", inertiaTensor);
+					RuntimeServices.SetProperty(stumpBodyForTensor, "inertiaTensor", new UnityEngine.Vector3(1f, 4f, 4f));
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(collisionInfo.gameObject, "rigidbody", stumpBodyForTensor) });
 					// The push is applied 0.12 above the contact point, not at it, so the force
 					// also tips the stump about its contact. ForceMode.Force is applied over this
@@ -354,13 +340,11 @@ public class BallCollision : MonoBehaviour
 					UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(collisionInfo.gameObject, "rigidbody"), "AddTorque", torqueArgs, typeof(UnityEngine.MonoBehaviour));
 					// The stump gets high linear drag and low angular drag after the hit, so it
 					// rotates over without sliding far.
-					float stumpDrag = 2.7f;
 					object stumpBodyForDrag = UnityRuntimeServices.GetProperty(collisionInfo.gameObject, "rigidbody");
-					RuntimeServices.SetProperty(stumpBodyForDrag, "drag", stumpDrag);
+					RuntimeServices.SetProperty(stumpBodyForDrag, "drag", 2.7f);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(collisionInfo.gameObject, "rigidbody", stumpBodyForDrag) });
-					float stumpAngularDrag = 0.1f;
 					object stumpBodyForAngularDrag = UnityRuntimeServices.GetProperty(collisionInfo.gameObject, "rigidbody");
-					RuntimeServices.SetProperty(stumpBodyForAngularDrag, "angularDrag", stumpAngularDrag);
+					RuntimeServices.SetProperty(stumpBodyForAngularDrag, "angularDrag", 0.1f);
 					UnityScript.Lang.UnityRuntimeServices.PropagateValueTypeChanges(new UnityScript.Lang.UnityRuntimeServices.ValueTypeChange[] { new UnityScript.Lang.UnityRuntimeServices.MemberValueTypeChange(collisionInfo.gameObject, "rigidbody", stumpBodyForAngularDrag) });
 				}
 				// The wicket sound uses the sound manager's current volume, which is left over
