@@ -41,16 +41,16 @@ public class BallState : MonoBehaviour
     /// </summary>
     public virtual void attachBallToHand(object cpObj, object currPlayer, object ib, object bType)
     {
-        ballObj = GameObject.Find("Ball") as GameObject;
+        ballObj = GameObject.Find("Ball");
         // The hand bone path is picked by handedness, so the rig must keep these exact bone names
         // or Find returns null.
         if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(rpScript, "isRightHanded"), true))
         {
-            handObj = GameObject.Find(currPlayer + "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b R Clavicle/Bip01_Casual03b R UpperArm/Bip01_Casual03b R Forearm/Bip01_Casual03b R Hand") as GameObject;
+            handObj = GameObject.Find(currPlayer + "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b R Clavicle/Bip01_Casual03b R UpperArm/Bip01_Casual03b R Forearm/Bip01_Casual03b R Hand");
         }
         else
         {
-            handObj = GameObject.Find(currPlayer + "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b L Clavicle/Bip01_Casual03b L UpperArm/Bip01_Casual03b L Forearm/Bip01_Casual03b L Hand") as GameObject;
+            handObj = GameObject.Find(currPlayer + "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b L Clavicle/Bip01_Casual03b L UpperArm/Bip01_Casual03b L Forearm/Bip01_Casual03b L Hand");
         }
         (ballObj as GameObject).transform.parent = (handObj as GameObject).transform;
         // bowlScript is only refreshed when ib is true. On the first call ib must be true, or the
@@ -555,14 +555,14 @@ public class BallState : MonoBehaviour
 
     /// <summary>
     /// Looks up the shared scripts by object name. AdminStuff and GroundColl must exist, or the
-    /// casts below give null.
+    /// lookups below give null.
     /// </summary>
     public virtual void Main()
     {
-        adminObj = GameObject.Find("AdminStuff") as GameObject;
+        adminObj = GameObject.Find("AdminStuff");
         worldScript = (adminObj as GameObject).GetComponent(typeof(WorldSettings));
         cursorScript = (adminObj as GameObject).GetComponent(typeof(BowlingCursor));
-        groundObj = GameObject.Find("GroundColl") as GameObject;
+        groundObj = GameObject.Find("GroundColl");
         rpScript = GetComponent(typeof(ReadPlayers));
     }
 }
