@@ -39,7 +39,7 @@ public class BallState : MonoBehaviour
     /// Parents the ball to the bowling hand of currPlayer and makes it kinematic so it follows the
     /// animation until release.
     /// </summary>
-    public virtual void attachBallToHand(object cpObj, object currPlayer, object ib, object bType)
+    public virtual void attachBallToHand(object cpObj, object currPlayer, object isBowler, object bType)
     {
         ballObj = GameObject.Find("Ball");
         // The hand bone path is picked by handedness, so the rig must keep these exact bone names
@@ -53,9 +53,9 @@ public class BallState : MonoBehaviour
             handObj = GameObject.Find(currPlayer + "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b L Clavicle/Bip01_Casual03b L UpperArm/Bip01_Casual03b L Forearm/Bip01_Casual03b L Hand");
         }
         (ballObj as GameObject).transform.parent = (handObj as GameObject).transform;
-        // bowlScript is only refreshed when ib is true. On the first call ib must be true, or the
+        // bowlScript is only refreshed when isBowler is true. On the first call isBowler must be true, or the
         // bowlScript.ballStart reads below run on a null reference.
-        if (RuntimeServices.EqualityOperator(ib, true))
+        if (RuntimeServices.EqualityOperator(isBowler, true))
         {
             bowlScript = UnityRuntimeServices.Invoke(cpObj, "GetComponent", new object[] { typeof(ChooseBowlType) }, typeof(MonoBehaviour)) as ChooseBowlType;
             bowlScriptAssigned = true;
