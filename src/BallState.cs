@@ -53,8 +53,8 @@ public class BallState : MonoBehaviour
             handObj = GameObject.Find(currPlayer + "/Bip01_Casual03b/Bip01_Casual03b Pelvis/Bip01_Casual03b Spine/Bip01_Casual03b Spine1/Bip01_Casual03b Spine2/Bip01_Casual03b Neck/Bip01_Casual03b L Clavicle/Bip01_Casual03b L UpperArm/Bip01_Casual03b L Forearm/Bip01_Casual03b L Hand");
         }
         (ballObj as GameObject).transform.parent = (handObj as GameObject).transform;
-        // bowlScript is only refreshed when isBowler is true. On the first call isBowler must be true, or the
-        // bowlScript.ballStart reads below run on a null reference.
+        // bowlScript is only refreshed when isBowler is true. On the first call isBowler must be
+        // true, or the bowlScript.ballStart reads below run on a null reference.
         if (RuntimeServices.EqualityOperator(isBowler, true))
         {
             bowlScript = UnityRuntimeServices.Invoke(cpObj, "GetComponent", new object[] { typeof(ChooseBowlType) }, typeof(MonoBehaviour)) as ChooseBowlType;

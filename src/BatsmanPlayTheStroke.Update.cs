@@ -1768,7 +1768,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 		// Builds the follow camera once per ball. The doneonce2 latch is cleared by the reset
 		// block between balls.
 		if (world.startTracking == true && Equals(doneonce1, true) && !doneonce2) {
-			// trackingTimer is zeroed here and again at line 1687, so it always starts at 0
+			// trackingTimer is zeroed here and again further down, so it always starts at 0
 			// however the creation steps go.
 			trackingTimer = 0f;
 
@@ -1784,7 +1784,7 @@ public partial class BatsmanPlayTheStroke : MonoBehaviour
 			// duplicate the tracking camera
 			trackingCam = Object.Instantiate(Resources.Load("TrackingCam"));
 			// Instantiate names the copy with a "(Clone)" suffix. Renaming it lets the Find call
-			// at line 1692 locate it by name.
+			// further down locate it by name.
 			dynamic newCam = trackingCam;
 			newCam.name = "TrackingCam";
 			newCam.camera.enabled = true;
