@@ -169,21 +169,18 @@ public partial class ReadPlayers : MonoBehaviour
             // Code 0 is a bare head: the cap is hidden and HeadClone is shown in place of Head.
             if (RuntimeServices.EqualityOperator(headgearNum, 0))
             {
-                bool headCloneEnabled = true;
                 // Each toggle reads the renderer, sets enabled and then calls
                 // PropagateValueTypeChanges. That call writes the changed value back to its owner
                 // for members the runtime may treat as value types. The same three steps repeat
                 // for every toggle below.
                 object headCloneRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHeadClone, "renderer");
-                RuntimeServices.SetProperty(headCloneRenderer, "enabled", headCloneEnabled);
+                RuntimeServices.SetProperty(headCloneRenderer, "enabled", true);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHeadClone, "renderer", headCloneRenderer) });
-                bool headEnabled = false;
                 object headRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
-                RuntimeServices.SetProperty(headRenderer, "enabled", headEnabled);
+                RuntimeServices.SetProperty(headRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHead, "renderer", headRenderer) });
-                bool capEnabled = false;
                 object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-                RuntimeServices.SetProperty(capRenderer, "enabled", capEnabled);
+                RuntimeServices.SetProperty(capRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer) });
             }
             else if (RuntimeServices.EqualityOperator(headgearNum, 1))
@@ -191,43 +188,36 @@ public partial class ReadPlayers : MonoBehaviour
             }
             else if (RuntimeServices.EqualityOperator(headgearNum, 2))
             {
-                bool capEnabled = false;
                 object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-                RuntimeServices.SetProperty(capRenderer, "enabled", capEnabled);
+                RuntimeServices.SetProperty(capRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer) });
-                bool widebrimEnabled = true;
                 object widebrimRenderer = UnityRuntimeServices.GetProperty(NonbatsmanWidebrim, "renderer");
-                RuntimeServices.SetProperty(widebrimRenderer, "enabled", widebrimEnabled);
+                RuntimeServices.SetProperty(widebrimRenderer, "enabled", true);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanWidebrim, "renderer", widebrimRenderer) });
             }
             else if (RuntimeServices.EqualityOperator(headgearNum, 3))
             {
-                bool capEnabled = false;
                 object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-                RuntimeServices.SetProperty(capRenderer, "enabled", capEnabled);
+                RuntimeServices.SetProperty(capRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer) });
-                bool turbanEnabled = true;
                 object turbanRenderer = UnityRuntimeServices.GetProperty(NonbatsmanTurban, "renderer");
-                RuntimeServices.SetProperty(turbanRenderer, "enabled", turbanEnabled);
+                RuntimeServices.SetProperty(turbanRenderer, "enabled", true);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanTurban, "renderer", turbanRenderer) });
             }
             else if (RuntimeServices.EqualityOperator(headgearNum, 4) && matchType == 1 && !RuntimeServices.EqualityOperator(tempvalw, "Keeper"))
             {
-                bool capEnabled = false;
                 object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-                RuntimeServices.SetProperty(capRenderer, "enabled", capEnabled);
+                RuntimeServices.SetProperty(capRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer) });
-                bool baggyGreenEnabled = true;
                 object baggyGreenRenderer = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
-                RuntimeServices.SetProperty(baggyGreenRenderer, "enabled", baggyGreenEnabled);
+                RuntimeServices.SetProperty(baggyGreenRenderer, "enabled", true);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanBaggyGreen, "renderer", baggyGreenRenderer) });
             }
             // Sunglasses code 0 hides them. Any other value leaves them as the prefab has them.
             if (RuntimeServices.EqualityOperator(sunniesNum, 0))
             {
-                bool sunniesEnabled = false;
                 object sunniesRenderer = UnityRuntimeServices.GetProperty(NonbatsmanSunnies, "renderer");
-                RuntimeServices.SetProperty(sunniesRenderer, "enabled", sunniesEnabled);
+                RuntimeServices.SetProperty(sunniesRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanSunnies, "renderer", sunniesRenderer) });
             }
             // The keeper is renamed only after all the Fielder-based lookups for this slot. From
@@ -253,25 +243,20 @@ public partial class ReadPlayers : MonoBehaviour
                     RuntimeServices.SetProperty(worldScript, "currBowlerType", "Pacer");
                 else
                     RuntimeServices.SetProperty(worldScript, "currBowlerType", "Spinner");
-                bool capEnabled = false;
                 object capRenderer = UnityRuntimeServices.GetProperty(NonbatsmanCap, "renderer");
-                RuntimeServices.SetProperty(capRenderer, "enabled", capEnabled);
+                RuntimeServices.SetProperty(capRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanCap, "renderer", capRenderer) });
-                bool baggyGreenEnabled = false;
                 object baggyGreenRenderer = UnityRuntimeServices.GetProperty(NonbatsmanBaggyGreen, "renderer");
-                RuntimeServices.SetProperty(baggyGreenRenderer, "enabled", baggyGreenEnabled);
+                RuntimeServices.SetProperty(baggyGreenRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanBaggyGreen, "renderer", baggyGreenRenderer) });
-                bool sunniesEnabled = false;
                 object sunniesRenderer = UnityRuntimeServices.GetProperty(NonbatsmanSunnies, "renderer");
-                RuntimeServices.SetProperty(sunniesRenderer, "enabled", sunniesEnabled);
+                RuntimeServices.SetProperty(sunniesRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanSunnies, "renderer", sunniesRenderer) });
-                bool headEnabled = false;
                 object headRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHead, "renderer");
-                RuntimeServices.SetProperty(headRenderer, "enabled", headEnabled);
+                RuntimeServices.SetProperty(headRenderer, "enabled", false);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHead, "renderer", headRenderer) });
-                bool headCloneEnabled = true;
                 object headCloneRenderer = UnityRuntimeServices.GetProperty(NonbatsmanHeadClone, "renderer");
-                RuntimeServices.SetProperty(headCloneRenderer, "enabled", headCloneEnabled);
+                RuntimeServices.SetProperty(headCloneRenderer, "enabled", true);
                 UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[] { new UnityRuntimeServices.MemberValueTypeChange(NonbatsmanHeadClone, "renderer", headCloneRenderer) });
                 // Every opening bowler starts on the "left" side here, whatever his hand.
                 RuntimeServices.SetProperty(worldScript, "bowlerSide", "left");
