@@ -67,9 +67,6 @@ public class BowlingCursor : MonoBehaviour
 
     public virtual void Update()
     {
-        // Constant true; the check below fires whenever any arrow key moved the aim during this
-        // frame.
-        bool cursorWasMoved = true;
         if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(worldScript, "cpuSide"), "Batting"))
         {
             // While no key is held, the reticule spins 4 degrees per frame, so the spin speed
@@ -149,7 +146,7 @@ public class BowlingCursor : MonoBehaviour
 
             // The landing point is recomputed only on frames where a key changed the aim, and the
             // flag is cleared so an idle frame does not recompute.
-            if (movedCursor == cursorWasMoved)
+            if (movedCursor)
             {
                 DummyBowl();
                 movedCursor = false;
