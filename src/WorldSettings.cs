@@ -100,10 +100,9 @@ public Vector3 lineEnd;
 /// Converts km/h to m/s, for example 101 km/h gives 101*1000/3600 ≈ 28.06 m/s. A value that cannot
 /// be converted throws.
 /// </summary>
-public virtual object convertKPH(object bv)
+public virtual object convertKPH(object kph)
 	{
- 		var tempVelocity=System.Convert.ToSingle(bv)*1000f/3600f;
- 		return tempVelocity;
+ 		return System.Convert.ToSingle(kph)*1000f/3600f;
 
 	}
 
