@@ -79,9 +79,8 @@ public class BowlSpin : MonoBehaviour
 		// 0, and reposition it by mode and bowler type.
 		if (Input.GetKeyDown("r") || Input.GetKeyDown("q"))
 		{
-			var eulerAngles = new Vector3(270, 0, 0);
 			var localRotation = transform.localRotation;
-			localRotation.eulerAngles = eulerAngles;
+			localRotation.eulerAngles = new Vector3(270, 0, 0);
 			transform.localRotation = localRotation;
 			RuntimeServices.SetProperty(worldScript, "mval", 100f);
 			RuntimeServices.SetProperty(worldScript, "driftval", 0f);
@@ -113,10 +112,9 @@ public class BowlSpin : MonoBehaviour
 			// startedSpinning == 0 blocks a new spin key until the current spin has wound down.
 			if (Input.GetKeyDown(KeyCode.Keypad6) && startedSpinning == 0)
 			{
-				var eulerAngles2 = new Vector3(270, 0, 0);
-				var localRotation2 = transform.localRotation;
-				localRotation2.eulerAngles = eulerAngles2;
-				transform.localRotation = localRotation2;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				startedSpinning = 1;
 				count = 10f;
 				startSpinTime = Time.time;
@@ -127,10 +125,9 @@ public class BowlSpin : MonoBehaviour
 			}
 			else if (Input.GetKeyDown(KeyCode.Keypad4) && startedSpinning == 0)
 			{
-				var eulerAngles3 = new Vector3(270, 0, 0);
-				var localRotation3 = transform.localRotation;
-				localRotation3.eulerAngles = eulerAngles3;
-				transform.localRotation = localRotation3;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				startedSpinning = 1;
 				count = 10f;
 				startSpinTime = Time.time;
@@ -139,10 +136,9 @@ public class BowlSpin : MonoBehaviour
 			}
 			else if (Input.GetKeyDown(KeyCode.Keypad8) && startedSpinning == 0)
 			{
-				var eulerAngles4 = new Vector3(270, 0, 0);
-				var localRotation4 = transform.localRotation;
-				localRotation4.eulerAngles = eulerAngles4;
-				transform.localRotation = localRotation4;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				startedSpinning = 1;
 				count = 10f;
 				startSpinTime = Time.time;
@@ -151,10 +147,9 @@ public class BowlSpin : MonoBehaviour
 			}
 			else if (Input.GetKeyDown(KeyCode.Keypad2) && startedSpinning == 0)
 			{
-				var eulerAngles5 = new Vector3(270, 0, 0);
-				var localRotation5 = transform.localRotation;
-				localRotation5.eulerAngles = eulerAngles5;
-				transform.localRotation = localRotation5;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				startedSpinning = 1;
 				count = 10f;
 				startSpinTime = Time.time;
@@ -201,10 +196,9 @@ public class BowlSpin : MonoBehaviour
 			currSpinTime = Time.time;
 			if (Input.GetKeyDown(KeyCode.Keypad6) && startedSpinning == 0)
 			{
-				var eulerAngles6 = new Vector3(270, 0, 0);
-				var localRotation6 = transform.localRotation;
-				localRotation6.eulerAngles = eulerAngles6;
-				transform.localRotation = localRotation6;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				startedSpinning = 1;
 				count = 10f;
 				startSpinTime = Time.time;
@@ -214,10 +208,9 @@ public class BowlSpin : MonoBehaviour
 			}
 			else if (Input.GetKeyDown(KeyCode.Keypad4) && startedSpinning == 0)
 			{
-				var eulerAngles7 = new Vector3(270, 0, 0);
-				var localRotation7 = transform.localRotation;
-				localRotation7.eulerAngles = eulerAngles7;
-				transform.localRotation = localRotation7;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				startedSpinning = 1;
 				count = 10f;
 				startSpinTime = Time.time;
@@ -227,16 +220,14 @@ public class BowlSpin : MonoBehaviour
 			}
 			else if (Input.GetKeyDown(KeyCode.Keypad7) && startedSpinning == 0)
 			{
-				var eulerAngles8 = new Vector3(270, 0, 0);
-				var localRotation8 = transform.localRotation;
-				localRotation8.eulerAngles = eulerAngles8;
-				transform.localRotation = localRotation8;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
 				// The second rotation replaces the first, so the 270 degree set just before has no
 				// lasting effect.
-				var eulerAngles9 = new Vector3(300, 270, 90);
-				var localRotation9 = transform.localRotation;
-				localRotation9.eulerAngles = eulerAngles9;
-				transform.localRotation = localRotation9;
+				localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(300, 270, 90);
+				transform.localRotation = localRotation;
 				startedSpinning = 0;
 				xval = 1f;
 				RuntimeServices.SetProperty(worldScript, "spinDir", "left");
@@ -245,14 +236,12 @@ public class BowlSpin : MonoBehaviour
 			}
 			else if (Input.GetKeyDown(KeyCode.Keypad9) && startedSpinning == 0)
 			{
-				var eulerAngles10 = new Vector3(270, 0, 0);
-				var localRotation10 = transform.localRotation;
-				localRotation10.eulerAngles = eulerAngles10;
-				transform.localRotation = localRotation10;
-				var eulerAngles11 = new Vector3(300, 90, 270);
-				var localRotation11 = transform.localRotation;
-				localRotation11.eulerAngles = eulerAngles11;
-				transform.localRotation = localRotation11;
+				var localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(270, 0, 0);
+				transform.localRotation = localRotation;
+				localRotation = transform.localRotation;
+				localRotation.eulerAngles = new Vector3(300, 90, 270);
+				transform.localRotation = localRotation;
 				startedSpinning = 0;
 				xval = -1f;
 				RuntimeServices.SetProperty(worldScript, "spinDir", "right");
