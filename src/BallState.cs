@@ -507,13 +507,13 @@ public class BallState : MonoBehaviour
                     // Setting this before the velocity is written keeps the multiply above from
                     // compounding on later steps.
                     doneBatVel = true;
-                    // 0.017453292 is pi/180 and turns degrees into radians. For example,
+                    // Mathf.Deg2Rad turns degrees into radians. For example,
                     // batVelocity 10 at batXang 30 gives viz 8.66 and viy 5.
-                    RuntimeServices.SetProperty(worldScript, "viz", RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batVelocity")) * Mathf.Cos(RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batXang")) * 0.017453292f));
-                    RuntimeServices.SetProperty(worldScript, "viy", RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batVelocity")) * Mathf.Sin(RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batXang")) * 0.017453292f));
+                    RuntimeServices.SetProperty(worldScript, "viz", RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batVelocity")) * Mathf.Cos(RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batXang")) * Mathf.Deg2Rad));
+                    RuntimeServices.SetProperty(worldScript, "viy", RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batVelocity")) * Mathf.Sin(RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batXang")) * Mathf.Deg2Rad));
                     // vix comes from viz times tan(batYang), so batYang 45 makes vix equal to viz.
                     // Angles near 90 make it grow without bound.
-                    RuntimeServices.SetProperty(worldScript, "vix", RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "viz")) * Mathf.Tan(RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batYang")) * 0.017453292f));
+                    RuntimeServices.SetProperty(worldScript, "vix", RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "viz")) * Mathf.Tan(RuntimeServices.UnboxSingle(UnityRuntimeServices.GetProperty(worldScript, "batYang")) * Mathf.Deg2Rad));
                     // batQuad picks the signs: 1 flips x, 2 keeps both, 3 flips z, and 4 flips x
                     // and z. Any other value leaves the ball's velocity as the physics engine set
                     // it.

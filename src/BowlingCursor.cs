@@ -37,14 +37,14 @@ public class BowlingCursor : MonoBehaviour
             // ballreleasex, so a negative yang moves the ball left and a positive one right.
             tempyang = RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "yang"), -1f);
         }
-        // Angles are stored in degrees; 0.017453292 is pi/180. With bowlVelocity 30 and xang 0,
-        // viz is 30 and viy is 0.
-        RuntimeServices.SetProperty(worldScript, "viz", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocity"), Mathf.Cos(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), 0.017453292f)))));
-        RuntimeServices.SetProperty(worldScript, "viy", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocity"), Mathf.Sin(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), 0.017453292f)))));
+        // Angles are stored in degrees; Mathf.Deg2Rad turns them into radians. With bowlVelocity 30
+        // and xang 0, viz is 30 and viy is 0.
+        RuntimeServices.SetProperty(worldScript, "viz", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocity"), Mathf.Cos(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), Mathf.Deg2Rad)))));
+        RuntimeServices.SetProperty(worldScript, "viy", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "bowlVelocity"), Mathf.Sin(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "xang"), Mathf.Deg2Rad)))));
         // Lateral speed is the forward speed times tan(yang), so it grows without bound as yang
         // nears 90 degrees; the left and right limits keep it finite. Example: viz 30, yang 10
         // gives about 5.3 sideways.
-        RuntimeServices.SetProperty(worldScript, "vix", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "viz"), Mathf.Tan(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", tempyang, 0.017453292f)))));
+        RuntimeServices.SetProperty(worldScript, "vix", RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "viz"), Mathf.Tan(RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Multiply", tempyang, Mathf.Deg2Rad)))));
         tempGrav = RuntimeServices.InvokeBinaryOperator("op_Multiply", UnityRuntimeServices.GetProperty(worldScript, "grav"), -1f);
         // Flight time is the positive root of releaseHeight + vy*t - (g/2)*t^2 = 0, taking
         // tempGrav as the downward magnitude (grav negated) and viy as vy. Example: vy 0, g 9.81,
